@@ -1569,7 +1569,7 @@ namespace EzDisplay
             if (comboBox_UartPort.SelectedIndex < 0) return;
             if (cbBaudRate.SelectedIndex < 0) return;
 			uart = new Comm_UART_Module();
-			string TXD = comboBox_UartPort.Text.Substring( comboBox_UartPort.Text.IndexOf("(C") + 1 );
+			string TXD = comboBox_UartPort.Text.Substring( comboBox_UartPort.Text.LastIndexOf("(") + 1 );
 			TXD = TXD.Substring(0, TXD.LastIndexOf(")"));
 			int baud = Convert.ToInt32(cbBaudRate.SelectedItem.ToString());
 			if (uart.Create(TXD, baud, 8, Parity.None, StopBits.One) && uart.Open())

@@ -1,0 +1,98 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace EzDisplay
+{
+    /// <summary>
+    /// A ListView that carries controls over its cells and keeps them on their cells when the
+    /// list scrolls, repaints or resizes its columns.
+    /// </summary>
+    public class ListViewEx : ListView
+    {
+        private class EmbeddedControl
+        {
+            public Control Control;
+            public int Column;
+            public int Row;
+        }
+
+        const int WM_PAINT = 0x000F;
+        const int WM_HSCROLL = 0x0114;
+        const int WM_VSCROLL = 0x0115;
+
+        private List<EmbeddedControl> _embeddedControls = new List<EmbeddedControl>();
+
+        public void AddEmbeddedControl(Control c, int col, int row)
+        {
+            EmbeddedControl ec = new EmbeddedControl();
+            ec.Control = c;
+            ec.Column = col;
+            ec.Row = row;
+            _embeddedControls.Add(ec);
+            Controls.Add(c);
+            PlaceEmbeddedControls();
+        }
+
+        public void RemoveEmbeddedControl(Control c)
+        {
+            for (int i = 0; i < _embeddedControls.Count; i++)
+            {
+                if (_embeddedControls[i].Control == c)
+                {
+                    Controls.Remove(c);
+                    _embeddedControls.RemoveAt(i);
+                    break;
+                }
+            }
+        }
+
+        public Control GetEmbeddedControl(int col, int row)
+        {
+            foreach (EmbeddedControl ec in _embeddedControls)
+            {
+                if (ec.Row == row && ec.Column == col) return ec.Control;
+            }
+            return null;
+        }
+
+        // Sets each control over its sub-item, hidden while its row is scrolled out of sight.
+        private void PlaceEmbeddedControls()
+        {
+            foreach (EmbeddedControl ec in _embeddedControls)
+            {
+                if (ec.Row >= Items.Count || ec.Column >= Columns.Count) continue;
+                Rectangle rc = Items[ec.Row].Bounds;
+                for (int i = 0; i < ec.Column; i++) rc.X += Columns[i].Width;
+                rc.Width = Columns[ec.Column].Width;
+                ec.Control.Bounds = rc;
+                ec.Control.Visible = TopItem != null && rc.Top >= TopItem.Bounds.Top && rc.Top < ClientSize.Height;
+            }
+        }
+
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            // Some toolkits scroll the list with child scroll bars rather than scroll messages.
+            if (e.Control is ScrollBar) ((ScrollBar)e.Control).ValueChanged += delegate { PlaceEmbeddedControls(); };
+        }
+
+        protected override void OnColumnWidthChanged(ColumnWidthChangedEventArgs e)
+        {
+            base.OnColumnWidthChanged(e);
+            PlaceEmbeddedControls();
+        }
+
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+            PlaceEmbeddedControls();
+        }
+
+        protected override void WndProc(ref Message m)
+        {
+            base.WndProc(ref m);
+            if (m.Msg == WM_PAINT || m.Msg == WM_HSCROLL || m.Msg == WM_VSCROLL) PlaceEmbeddedControls();
+        }
+    }
+}
