@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO.Ports;
 using System.Text;
 
@@ -32,6 +33,7 @@ namespace Utility
             try
             {
                 _port = new SerialPort(port, baud, parity, dataBits, stopBits);
+                TypeDescriptor.AddProvider(new ReadablePropertiesProvider(_port), _port);
             }
             catch (Exception e)
             {
@@ -123,6 +125,49 @@ namespace Utility
         public void Dispose()
         {
             if (_port != null) _port.Close();
+        }
+    }
+
+    /// <summary>
+    /// Describes the port with only the properties that can be read: some runtimes leave a few of
+    /// SerialPort's unimplemented, and the property grid showing the port would throw on them.
+    /// </summary>
+    class ReadablePropertiesProvider : TypeDescriptionProvider
+    {
+        public ReadablePropertiesProvider(object port) : base(TypeDescriptor.GetProvider(port))
+        {
+        }
+
+        public override ICustomTypeDescriptor GetTypeDescriptor(Type objectType, object instance)
+        {
+            return new ReadablePropertiesDescriptor(base.GetTypeDescriptor(objectType, instance), instance);
+        }
+    }
+
+    class ReadablePropertiesDescriptor : CustomTypeDescriptor
+    {
+        object _instance;
+
+        public ReadablePropertiesDescriptor(ICustomTypeDescriptor parent, object instance) : base(parent)
+        {
+            _instance = instance;
+        }
+
+        public override PropertyDescriptorCollection GetProperties(Attribute[] attributes)
+        {
+            List<PropertyDescriptor> readable = new List<PropertyDescriptor>();
+            foreach (PropertyDescriptor p in base.GetProperties(attributes))
+            {
+                try
+                {
+                    p.GetValue(_instance);
+                    readable.Add(p);
+                }
+                catch (Exception)
+                {
+                }
+            }
+            return new PropertyDescriptorCollection(readable.ToArray());
         }
     }
 }

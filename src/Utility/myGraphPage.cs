@@ -142,7 +142,7 @@ namespace Utility
 
             if (bSetIntoBMP)
             {
-                bmp = new Bitmap(ResolutionInfo.Width, ResolutionInfo.Height);
+                bmp = new Bitmap(ResolutionInfo.Width, ResolutionInfo.Height, PixelFormat.Format24bppRgb);
                 dest = exTools.GetByteArrayFromImage(bmp, ImageFormat.Bmp);
                 offset = (int)exTools.fGetValueFromBytes(dest, 10, 4);
             }
