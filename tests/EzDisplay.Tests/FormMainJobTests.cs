@@ -498,5 +498,86 @@ namespace EzDisplay.Tests
             Assert.AreEqual("64 * 32", Find<ComboBox>("comboBox_Resolution").Text);
             Assert.AreNotEqual(Color.Black.ToArgb(), Page(0).xSketchMaker[7, 9].ToArgb());
         }
+
+        [Test]
+        public void J03_PortThatCannotBeOpenedShowsAnErrorBoxNamingIt()
+        {
+            ComboBox ports = Find<ComboBox>("comboBox_UartPort");
+            ports.SelectedIndex = ports.Items.Add("Serial Port (/dev/ttyUSB_none)");
+            Ui.Expect(Ui.Press(DialogResult.OK));
+            Find<Button>("button_Connect").PerformClick();
+            StringAssert.StartsWith("Connection Error|The port /dev/ttyUSB_none cannot be opened: ", Ui.Seen.Single());
+            Assert.IsTrue(Find<Button>("button_Connect").Enabled);
+        }
+
+        [Test]
+        public void J08_WaitImageAndUnknownCodes()
+        {
+            Connect();
+            Ui.Call(form, "CmdTransX", "@W100");
+            Assert.AreEqual("Waited 100 ms", LastLog());
+            Ui.Call(form, "CmdTransX", "@Q");
+            Assert.AreEqual("Unknown @ code", LastLog());
+            Ui.Call(form, "CmdTransX", "@L/no/such/rgb.bmp");
+            Assert.AreEqual("Image file not found [ /no/such/rgb.bmp ]", LastLog());
+            string image = TempFile("rgb.png");
+            Bitmap bmp = new Bitmap(8, 2);
+            bmp.SetPixel(0, 0, Color.Red);
+            bmp.Save(image, System.Drawing.Imaging.ImageFormat.Png);
+            int mark = Device.Lines.Length;
+            Ui.Call(form, "CmdTransX", "@L" + image);
+            StringAssert.StartsWith("BIN 48 bytes", Device.Since(mark)[0]);
+            Assert.AreEqual("Image sent and answered", LastLog());
+        }
+
+        [Test]
+        public void J09_NoCheckedRowWarnsAndCancelStopsALoop()
+        {
+            Connect();
+            ShowTab(1);
+            SetRows("-ATfd=(1)");
+            Ui.Expect(Ui.Press(DialogResult.OK));
+            Find<Button>("button_SendAll").PerformClick();
+            Assert.AreEqual("Send All|No row is checked. Check the rows to send first.", Ui.Seen.Single());
+            SetRows("ATfd=(4)");
+            Find<CheckBox>("checkBox_LoopSend").Checked = true;
+            int mark = Device.Lines.Length;
+            Ui.Expect(Ui.Press(DialogResult.OK));
+            Find<Button>("button_SendAll").PerformClick();
+            Device.Since(mark, 3);
+            Find<Button>("button_CancelBatchSend").PerformClick();
+            Assert.IsTrue(Ui.Pump(() => Ui.Pending == 0));
+            Assert.AreEqual("Batch Send|The batch send was cancelled.", Ui.Seen.Single());
+            Assert.IsTrue(Find<Button>("button_SendAll").Enabled);
+        }
+
+        [Test]
+        public void J15_ForeignFileIsRefusedAndModulesAreRemoved()
+        {
+            ShowLEDs(true, 12);
+            Find<Button>("btLinkAdd").PerformClick();
+            ShowLEDs(true, 12);
+            Find<Button>("btLinkAdd").PerformClick();
+            ListBox group = Find<ListBox>("GroupLinkListBox");
+            group.SelectedIndex = 0;
+            Ui.Expect(Ui.Press(DialogResult.Yes));
+            Find<Button>("btLinkRemove").PerformClick();
+            CollectionAssert.AreEqual(new[] { "R12-2" }, group.Items);
+            string path = TempFile(".rgb");
+            File.WriteAllText(path, "[CONFIG]\nAPPLICATION=OTHER\nDEVICES=0\n");
+            Ui.Expect(Ui.PickFile(path), Ui.Press(DialogResult.OK));
+            Find<Button>("btLinkOpen").PerformClick();
+            Assert.AreEqual("File Error|This file does not match the format of EzDisplayRGB", Ui.Seen[1]);
+            CollectionAssert.AreEqual(new[] { "R12-2" }, group.Items);
+        }
+
+        [Test]
+        public void J21_SendingWithoutAConnectionShowsAnError()
+        {
+            ChooseResolution(0);
+            Ui.Expect(Ui.Press(DialogResult.OK));
+            Find<Button>("button_ImageSend").PerformClick();
+            Assert.AreEqual("Send Page|The device is not connected. Connect to it first.", Ui.Seen.Single());
+        }
     }
 }
