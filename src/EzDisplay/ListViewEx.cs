@@ -17,10 +17,6 @@ namespace EzDisplay
             public int Row;
         }
 
-        const int WM_PAINT = 0x000F;
-        const int WM_HSCROLL = 0x0114;
-        const int WM_VSCROLL = 0x0115;
-
         private List<EmbeddedControl> _embeddedControls = new List<EmbeddedControl>();
 
         public void AddEmbeddedControl(Control c, int col, int row)
@@ -70,29 +66,23 @@ namespace EzDisplay
             }
         }
 
-        protected override void OnControlAdded(ControlEventArgs e)
+        // Placing the controls whenever the message queue runs dry follows every scroll, repaint
+        // and column resize, whichever way the toolkit scrolls the list.
+        protected override void OnHandleCreated(System.EventArgs e)
         {
-            base.OnControlAdded(e);
-            // Some toolkits scroll the list with child scroll bars rather than scroll messages.
-            if (e.Control is ScrollBar) ((ScrollBar)e.Control).ValueChanged += delegate { PlaceEmbeddedControls(); };
+            base.OnHandleCreated(e);
+            Application.Idle += Application_Idle;
         }
 
-        protected override void OnColumnWidthChanged(ColumnWidthChangedEventArgs e)
+        protected override void OnHandleDestroyed(System.EventArgs e)
         {
-            base.OnColumnWidthChanged(e);
+            Application.Idle -= Application_Idle;
+            base.OnHandleDestroyed(e);
+        }
+
+        private void Application_Idle(object sender, System.EventArgs e)
+        {
             PlaceEmbeddedControls();
-        }
-
-        protected override void OnLayout(LayoutEventArgs levent)
-        {
-            base.OnLayout(levent);
-            PlaceEmbeddedControls();
-        }
-
-        protected override void WndProc(ref Message m)
-        {
-            base.WndProc(ref m);
-            if (m.Msg == WM_PAINT || m.Msg == WM_HSCROLL || m.Msg == WM_VSCROLL) PlaceEmbeddedControls();
         }
     }
 }
