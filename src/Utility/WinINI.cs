@@ -33,7 +33,7 @@ namespace Utility
 
         public void Flush()
         {
-            if (_path != null) File.WriteAllLines(_path, _lines.ToArray(), Encoding.UTF8);
+            if (_path != null) File.WriteAllLines(_path, _lines.ToArray(), new UTF8Encoding(false));
         }
 
         // Index of the [section] header line, or -1.
