@@ -322,6 +322,7 @@ namespace EzDisplay
 
             for (i = _CurrentRow; i < listView_TextCommandList.Items.Count - 1; i++)
             {
+                listView_TextCommandList.Items[i].Checked = listView_TextCommandList.Items[i + 1].Checked;
                 listView_TextCommandList.Items[i].SubItems[1].Text = listView_TextCommandList.Items[i + 1].SubItems[1].Text;
                 listView_TextCommandList.GetEmbeddedControl(1, i).TabIndex = i+1;
                 listView_TextCommandList.GetEmbeddedControl(2, i).TabIndex = i+1;
@@ -334,6 +335,7 @@ namespace EzDisplay
 			jj = listView_TextCommandList.GetEmbeddedControl(2, ri - 1);
 			listView_TextCommandList.RemoveEmbeddedControl(jj);
 			listView_TextCommandList.Items.RemoveAt(ri - 1);
+			if (_CurrentRow >= ri - 1) _CurrentRow = ri - 2;
 			listView_TextCommandList.Refresh();
 		}
         private void txtBox_OnEnter(object sender, EventArgs e)
@@ -424,6 +426,7 @@ namespace EzDisplay
                 ((TextBox)listView_TextCommandList.GetEmbeddedControl(1, j)).Text = listView_TextCommandList.Items[j].SubItems[1].Text;
             }
             ((TextBox)listView_TextCommandList.GetEmbeddedControl(1, j)).Text = listView_TextCommandList.Items[j].SubItems[1].Text = "";
+            listView_TextCommandList.Items[j].Checked = false;
 			listView_TextCommandList.Refresh();
 			if (setFocus)
 			{
@@ -2049,6 +2052,7 @@ namespace EzDisplay
 			propertyGrid_Comm.Refresh();
             uart.Dispose();
             uart = null;
+            bShouldSendF601 = false;
             button_Connect.Enabled = true;
             button_ClosePort.Enabled = false;
 			cbBaudRate.Enabled = true;

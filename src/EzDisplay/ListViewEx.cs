@@ -84,5 +84,37 @@ namespace EzDisplay
         {
             PlaceEmbeddedControls();
         }
+
+        // Mono lays out a hidden list (after a language switch resizes it) by stacking its own
+        // header and item area over the embedded controls. Adding a control restacks them all, so
+        // one is added and removed again whenever the list comes into view.
+        protected override void OnVisibleChanged(System.EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (!Visible) return;
+            Control restack = new Control();
+            Controls.Add(restack);
+            Controls.Remove(restack);
+            restack.Dispose();
+        }
+
+        // Mono stacks a child moved by SetChildIndex (BringToFront) under the list's own item
+        // area, where it is never drawn. The cells don't overlap, so the order they were added in
+        // is kept and a control shows as soon as it is placed.
+        protected override ControlCollection CreateControlsInstance()
+        {
+            return new EmbeddedControlCollection(this);
+        }
+
+        private class EmbeddedControlCollection : ControlCollection
+        {
+            public EmbeddedControlCollection(Control owner) : base(owner)
+            {
+            }
+
+            public override void SetChildIndex(Control child, int newIndex)
+            {
+            }
+        }
     }
 }

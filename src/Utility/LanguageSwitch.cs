@@ -13,7 +13,9 @@ namespace tons.Globalization
         }
 
         /// <summary>
-        /// Applies the form's resources in the culture lang to every control below it, found by Name.
+        /// Applies the form's texts in the culture lang to every control below it, found by Name.
+        /// Only the texts are translated; the other properties keep what the program set, such as
+        /// a button enabled on connecting.
         /// </summary>
         public static void ChangeLanguage(Form form, string lang)
         {
@@ -25,7 +27,8 @@ namespace tons.Globalization
         {
             foreach (Control c in controls)
             {
-                resources.ApplyResources(c, c.Name, culture);
+                string text = resources.GetString(c.Name + ".Text", culture);
+                if (text != null) c.Text = text;
                 ApplyToControls(resources, c.Controls, culture);
             }
         }

@@ -21,6 +21,9 @@ namespace EzDisplay.Tests
         public void OpenForm()
         {
             form = new FormMain();
+            // At the screen's corner the whole window can be read off the screen.
+            form.StartPosition = FormStartPosition.Manual;
+            form.Location = Point.Empty;
             form.Show();
             Application.DoEvents();
         }
@@ -90,6 +93,21 @@ namespace EzDisplay.Tests
             Ui.Raise(page, onEvent, new MouseEventArgs(b, 1, x, y, 0));
         }
 
+        // Whether the control shows on the screen, read along its middle line: a cell of the
+        // command list covered by the list itself shows the list's plain white.
+        protected bool Drawn(Control c)
+        {
+            Ui.Pump(() => false, 500);
+            Rectangle r = c.Parent.RectangleToScreen(c.Bounds);
+            using (Bitmap line = new Bitmap(r.Width, 1))
+            {
+                using (Graphics g = Graphics.FromImage(line)) g.CopyFromScreen(r.Left, r.Top + r.Height / 2, 0, 0, line.Size);
+                for (int x = 0; x < r.Width; x++)
+                    if (line.GetPixel(x, 0).ToArgb() != Color.White.ToArgb()) return true;
+            }
+            return false;
+        }
+
         protected string TempFile(string name)
         {
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + name);
@@ -116,21 +134,27 @@ namespace EzDisplay.Tests
         [Test]
         public void J03_ConnectShowsThePortAndCloseReleasesIt()
         {
+            Assert.IsFalse(Find<Button>("button_ClosePort").Enabled);
             Find<ComboBox>("cbBaudRate").SelectedIndex = 0;
             Connect();
             SerialPort port = (SerialPort)Find<PropertyGrid>("propertyGrid_Comm").SelectedObject;
             Assert.AreEqual(Device.Port, port.PortName);
             Assert.AreEqual(9600, port.BaudRate);
             Assert.IsTrue(port.IsOpen);
+            Find<ComboBox>("comboLanguage").SelectedIndex = 1;
+            Assert.IsTrue(Find<Button>("button_ClosePort").Enabled);
             Find<Button>("button_ClosePort").PerformClick();
             Assert.IsFalse(port.IsOpen);
             Assert.IsNull(Find<PropertyGrid>("propertyGrid_Comm").SelectedObject);
             Assert.IsTrue(Find<Button>("button_Connect").Enabled);
+            ShowTab(1);
         }
 
         [Test]
         public void J04_LanguageSwitchesTextsAndIsKeptForTheNextStart()
         {
+            ShowTab(1);
+            ShowTab(0);
             ComboBox lang = Find<ComboBox>("comboLanguage");
             lang.SelectedIndex = 1;
             Assert.AreEqual("连接", Find<Button>("button_Connect").Text);
@@ -138,6 +162,10 @@ namespace EzDisplay.Tests
             Assert.AreEqual("Connect", Find<Button>("button_Connect").Text);
             lang.SelectedIndex = 2;
             Assert.AreEqual("連線", Find<Button>("button_Connect").Text);
+            ShowTab(1);
+            Assert.AreEqual("命令", Find<TabControl>("tabControlMain").SelectedTab.Text);
+            Control send = Find<ListViewEx>("listView_TextCommandList").GetEmbeddedControl(2, 0);
+            Assert.IsTrue(Drawn(send), "the list's send button is covered");
             Find<ComboBox>("comboBox_FontNames").SelectedIndex = 1;
             string font = Find<ComboBox>("comboBox_FontNames").Text;
             form.Close();
@@ -179,18 +207,37 @@ namespace EzDisplay.Tests
             Ui.Raise(first, "OnKeyDown", new KeyEventArgs(Keys.Return));
             Assert.AreEqual("ATfc=(1)", list.Items[0].SubItems[1].Text);
             Assert.AreEqual(2, list.Items.Count);
+            TextBox second = (TextBox)list.GetEmbeddedControl(1, 1);
+            second.Text = "ATfc=(2)";
+            Assert.IsTrue(Drawn(second), "the new row's text box is covered");
+            Ui.Raise(second, "OnLeave", EventArgs.Empty);
             Find<Button>("button_Append").PerformClick();
             Assert.AreEqual(3, list.Items.Count);
+            TextBox third = (TextBox)list.GetEmbeddedControl(1, 2);
+            third.Text = "ATfc=(3)";
+            Assert.IsTrue(Drawn(third), "the appended row's text box is covered");
+            third.Text = "";
+            list.Items[1].Checked = true;
+            Ui.Raise(first, "OnGotFocus", EventArgs.Empty);
             Find<Button>("button_Insert").PerformClick();
-            Assert.AreEqual(4, list.Items.Count);
+            CollectionAssert.AreEqual(new[] { "-ATfc=(1)", "-", "+ATfc=(2)", "-" }, Rows(list));
+            Ui.Raise(first, "OnGotFocus", EventArgs.Empty);
             Find<Button>("button_Remove").PerformClick();
-            Assert.AreEqual(3, list.Items.Count);
-            Assert.AreEqual("ATfc=(1)", list.Items[0].SubItems[1].Text);
+            CollectionAssert.AreEqual(new[] { "-", "+ATfc=(2)", "-" }, Rows(list));
+            Ui.Raise(list.GetEmbeddedControl(1, 2), "OnGotFocus", EventArgs.Empty);
+            Find<Button>("button_Remove").PerformClick();
+            Find<Button>("button_Insert").PerformClick();
+            CollectionAssert.AreEqual(new[] { "-", "+ATfc=(2)", "-" }, Rows(list));
             string image = TempFile("rgb.bmp");
             new Bitmap(4, 4).Save(image);
             Ui.Expect(Ui.PickFile(image));
             list.GetEmbeddedControl(1, 1).Text = "@L";
             Assert.AreEqual("@L" + image, list.GetEmbeddedControl(1, 1).Text);
+        }
+
+        static string[] Rows(ListView list)
+        {
+            return list.Items.Cast<ListViewItem>().Select(i => (i.Checked ? "+" : "-") + i.SubItems[1].Text).ToArray();
         }
 
         [Test]
