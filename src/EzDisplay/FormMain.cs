@@ -985,14 +985,12 @@ namespace EzDisplay
             rbCurrentPage = (Button)sender;
             if (rbLastPage != rbCurrentPage)
             {
-                LastPageNo = CurrentPageNo;
-                CurrentPageNo = Convert.ToByte(rbCurrentPage.Tag);
                 rbLastPage.BackColor = Color.White;
                 rbLastPage.Update();
                 rbCurrentPage.BackColor = Color.Yellow;
                 rbCurrentPage.Update();
                 string buf;
-                buf = string.Format("ATfc=({0})", CurrentPageNo);
+                buf = string.Format("ATfc=({0})", Convert.ToByte(rbCurrentPage.Tag));
                 SendCommand(buf);
             }
             textBox_Text2Image.Text = string.Empty;
@@ -1918,6 +1916,7 @@ namespace EzDisplay
                 }
 
 				GroupLinkListBox.Items.Clear();
+				CurrentSelectIndex = string.Empty;
 				LEDGroups.Clear();
 				int totalLEDSModuleCount = iniHandler.GetInt("CONFIG", "DEVICES", 0);
                 
@@ -1944,6 +1943,7 @@ namespace EzDisplay
             if (MessageBox.Show("Do you really want to reset the content ?", "Reset Content", MessageBoxButtons.YesNo,MessageBoxIcon.Information) == DialogResult.Yes)
             {
                 GroupLinkListBox.Items.Clear();
+                CurrentSelectIndex = string.Empty;
                 LEDGroups.Clear();
             }
 		}

@@ -357,7 +357,10 @@ namespace EzDisplay.Tests
             Find<ComboBox>("cbAni").SelectedIndex = 3;
             Find<Button>("butStopAni").PerformClick();
             Find<Button>("RBPageSet_3").PerformClick();
-            CollectionAssert.AreEqual(new[] { "AT ATfd=(3)", "AT ATfd=(0)", "AT ATfc=(2)" }, Device.Since(mark, 3));
+            Find<Button>("RBPageSet_8").PerformClick();
+            CollectionAssert.AreEqual(new[] { "AT ATfd=(3)", "AT ATfd=(0)", "AT ATfc=(2)", "AT ATfc=(7)" }, Device.Since(mark, 4));
+            ShowTab(3);
+            Assert.AreEqual(0, Ui.Get(form, "CurrentPageNo"));
         }
 
         [Test]
@@ -379,19 +382,26 @@ namespace EzDisplay.Tests
             CollectionAssert.AreEqual(new[] { "R16-2", "R12-1" }, group.Items);
             int mark = Device.Lines.Length;
             Find<Button>("btGroupSend").PerformClick();
-            Assert.Contains("BIN 84 bytes " + string.Concat(Enumerable.Repeat("0000FF", 10)) + "0000", Device.Since(mark));
+            string sent = "BIN 84 bytes " + string.Concat(Enumerable.Repeat("0000FF", 10)) + "0000";
+            Assert.Contains(sent, Device.Since(mark));
             string path = TempFile(".rgb");
             Ui.Expect(Ui.PickFile(path));
             Find<Button>("btLinkSave").PerformClick();
-            Ui.Expect(Ui.Press(DialogResult.Yes));
-            Find<Button>("btReset").PerformClick();
-            Assert.AreEqual(0, group.Items.Count);
+            Ui.Expect(Ui.PickColor(Color.Lime));
+            LEDs()[0].PerformClick();
             Ui.Expect(Ui.PickFile(path));
             Find<Button>("btLinkOpen").PerformClick();
             CollectionAssert.AreEqual(new[] { "R16-2", "R12-1" }, group.Items);
             group.SelectedIndex = 1;
             Assert.AreEqual(12, LEDs().Length);
             Assert.AreEqual(Color.Red.ToArgb(), LEDs()[0].BackColor.ToArgb());
+            mark = Device.Lines.Length;
+            Find<Button>("btGroupSend").PerformClick();
+            Assert.Contains(sent, Device.Since(mark));
+            Ui.Expect(Ui.Press(DialogResult.Yes));
+            Find<Button>("btReset").PerformClick();
+            Assert.AreEqual(0, group.Items.Count);
+            Find<Button>("btLinkRefresh").PerformClick();
         }
 
         protected void ChooseResolution(int index)
