@@ -57,7 +57,7 @@ namespace EzDisplay
 			}
 			_SystemEnvDir = System.IO.Directory.GetCurrentDirectory();
             _lastWorkPath = _SystemEnvDir;
-			_fontSize = 14;
+			_fontSize = Convert.ToInt32(numericUpDown_FontSzie.Value);
             _fmFontSize = 24;
         }
 
@@ -1318,6 +1318,7 @@ namespace EzDisplay
 				}
 			}
 			Refresh();
+			tabPage2.Invalidate();
 		}
 		private void BuildNewPictureBox()
 		{
@@ -1565,7 +1566,7 @@ namespace EzDisplay
 		private void button_Connect_Click(object sender, EventArgs e)
 		{
 			bool bConnected = false;
-			UsedColor = Color.Black;
+			pb_Color.BackColor = UsedColor = Color.Black;
 
             if (comboBox_UartPort.SelectedIndex < 0) return;
             if (cbBaudRate.SelectedIndex < 0) return;

@@ -156,11 +156,11 @@ namespace Utility
                 for (k = 0; k < ResolutionInfo.Width; k++)
                 {
                     i = ((j * ResolutionInfo.Width) + k) * 3;
-                    // Bytes go out in R, G, B order with no row padding, the same layout
-                    // SetDataToMatrix reads back.
-                    dest[i + offset] = xSketchMaker[k, j].R;
+                    // Bytes go out in R, G, B order, or B, G, R into a BMP, with no row padding,
+                    // the same layout SetDataToMatrix reads back.
+                    dest[i + offset] = bSetIntoBMP ? xSketchMaker[k, j].B : xSketchMaker[k, j].R;
                     dest[i + offset + 1] = xSketchMaker[k, j].G;
-                    dest[i + offset + 2] = xSketchMaker[k, j].B;
+                    dest[i + offset + 2] = bSetIntoBMP ? xSketchMaker[k, j].R : xSketchMaker[k, j].B;
                 }
             }
 
@@ -215,7 +215,8 @@ namespace Utility
                     {
                         if (this.bIsColorData)
                         {
-                            xSketchMaker[k, j] = Color.FromArgb(data[offset + i], data[offset + i + 1], data[offset + i + 2]);
+                            if (bIsBmpData) xSketchMaker[k, j] = Color.FromArgb(data[offset + i + 2], data[offset + i + 1], data[offset + i]);
+                            else xSketchMaker[k, j] = Color.FromArgb(data[offset + i], data[offset + i + 1], data[offset + i + 2]);
                         }
                         else
                         {
@@ -260,7 +261,7 @@ namespace Utility
                 newBmp = (Bitmap)imgSrc;
             }
 
-            Bitmap wbmp = Utility.exTools.ConvertBitmapFormat(Utility.exTools.RotateImage(newBmp, RotateFlipType.Rotate180FlipX), System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+            Bitmap wbmp = Utility.exTools.RotateImage(Utility.exTools.ConvertBitmapFormat(newBmp, System.Drawing.Imaging.PixelFormat.Format24bppRgb), RotateFlipType.Rotate180FlipX);
 
             byte[] dest;
             if (bIsColorData)

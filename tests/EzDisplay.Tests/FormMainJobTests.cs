@@ -435,11 +435,22 @@ namespace EzDisplay.Tests
             Assert.AreEqual(new Size(66, 18), preview.Size);
             Assert.AreEqual(new Size(64, 16), preview.Image.Size);
             Assert.AreEqual(new Rectangle(500, 160, 512, 128), Ui.Get(form, "gridBlocks"));
+            ChooseResolution(1);
+            Ui.Pump(() => false, 500);
+            // A cell of the 16 * 16 grid below the 64 * 16 one, black once the grid is redrawn.
+            Point cell = Find<TabControl>("tabControlMain").SelectedTab.PointToScreen(Cell(8, 10));
+            using (Bitmap shot = new Bitmap(1, 1))
+            {
+                using (Graphics g = Graphics.FromImage(shot)) g.CopyFromScreen(cell, Point.Empty, shot.Size);
+                Assert.AreEqual(Color.Black.ToArgb(), shot.GetPixel(0, 0).ToArgb(), "the grid is not redrawn");
+            }
         }
 
         [Test]
         public void J17_LeftButtonPaintsAndRightButtonClears()
         {
+            Connect();
+            Assert.AreEqual(Color.Black.ToArgb(), Find<PictureBox>("pb_Color").BackColor.ToArgb());
             ChooseResolution(0);
             PickDrawColour(Color.Lime);
             Paint(2, 3, MouseButtons.Left);
@@ -455,6 +466,11 @@ namespace EzDisplay.Tests
         {
             ChooseResolution(7);
             Find<TextBox>("textBox_Text2Image").Text = "H";
+            int height = ((Bitmap)Ui.Get(form, "BmpCursor")).Height;
+            NumericUpDown size = Find<NumericUpDown>("numericUpDown_FontSzie");
+            size.Value = 18;
+            size.Value = 16;
+            Assert.AreEqual(height, ((Bitmap)Ui.Get(form, "BmpCursor")).Height);
             Control page = Find<TabControl>("tabControlMain").SelectedTab;
             Point p = Cell(30, 30);
             Mouse(page, "OnMouseMove", MouseButtons.None, p.X, p.Y);
@@ -487,17 +503,18 @@ namespace EzDisplay.Tests
         public void J20_PageIsSavedAsBmpClearedAndLoadedBack()
         {
             ChooseResolution(1);
+            PickDrawColour(Color.Red);
             Paint(2, 5, MouseButtons.Left);
             string path = TempFile(".bmp");
             Ui.Expect(Ui.PickFile(path));
             Find<Button>("button_TxtImageSave").PerformClick();
-            Assert.IsTrue(File.Exists(path));
+            using (Bitmap saved = new Bitmap(path)) Assert.AreEqual(Color.Red.ToArgb(), saved.GetPixel(2, 5).ToArgb());
             Ui.Expect(Ui.Press(DialogResult.Yes));
             Find<Button>("button_Fnt_Clear").PerformClick();
             Assert.AreEqual(Color.Black, Page(0).xSketchMaker[2, 5]);
             Ui.Expect(Ui.PickFile(path));
             Find<Button>("button_TxtImageLoad").PerformClick();
-            Assert.AreEqual(Color.White.ToArgb(), Page(0).xSketchMaker[2, 5].ToArgb());
+            Assert.AreEqual(Color.Red.ToArgb(), Page(0).xSketchMaker[2, 5].ToArgb());
             Assert.AreEqual(Color.Black.ToArgb(), Page(0).xSketchMaker[5, 2].ToArgb());
         }
 

@@ -42,7 +42,7 @@ namespace EzDisplay.Tests
             Assert.IsTrue(page.Save(path));
             using (Bitmap saved = new Bitmap(path))
             {
-                Assert.AreNotEqual(Color.Black.ToArgb(), saved.GetPixel(1, 0).ToArgb());
+                Assert.AreEqual(Color.Red.ToArgb(), saved.GetPixel(1, 0).ToArgb());
                 Assert.AreEqual(Color.Black.ToArgb(), saved.GetPixel(1, 3).ToArgb());
             }
             GraphPageContent other = new GraphPageContent(1, true, 1, Res(8, 4));
@@ -50,6 +50,16 @@ namespace EzDisplay.Tests
             Assert.AreEqual(Color.Red.ToArgb(), other.xSketchMaker[1, 0].ToArgb());
             Assert.AreEqual(Color.Blue.ToArgb(), other.xSketchMaker[6, 3].ToArgb());
             Assert.IsFalse(other.Load(path + ".missing"));
+            // A smaller image is scaled to the page, upright: its top row red, its bottom row black.
+            Bitmap small = new Bitmap(4, 2);
+            using (Graphics g = Graphics.FromImage(small)) g.Clear(Color.Black);
+            for (int x = 0; x < 4; x++) small.SetPixel(x, 0, Color.Red);
+            string png = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".png");
+            small.Save(png, ImageFormat.Png);
+            Assert.IsTrue(other.Load(png));
+            Assert.That(other.xSketchMaker[3, 0].R, Is.GreaterThan(200));
+            Assert.That(other.xSketchMaker[3, 0].B, Is.LessThan(50));
+            Assert.That(other.xSketchMaker[3, 3].R, Is.LessThan(50));
         }
 
         [Test]
