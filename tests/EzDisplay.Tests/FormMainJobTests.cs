@@ -93,15 +93,22 @@ namespace EzDisplay.Tests
             Ui.Raise(page, onEvent, new MouseEventArgs(b, 1, x, y, 0));
         }
 
+        // What the screen shows under r once the paints have settled.
+        protected Bitmap ReadScreen(Rectangle r)
+        {
+            Ui.Pump(() => false, 500);
+            Bitmap shot = new Bitmap(r.Width, r.Height);
+            using (Graphics g = Graphics.FromImage(shot)) g.CopyFromScreen(r.Location, Point.Empty, r.Size);
+            return shot;
+        }
+
         // Whether the control shows on the screen, read along its middle line: a cell of the
         // command list covered by the list itself shows the list's plain white.
         protected bool Drawn(Control c)
         {
-            Ui.Pump(() => false, 500);
             Rectangle r = c.Parent.RectangleToScreen(c.Bounds);
-            using (Bitmap line = new Bitmap(r.Width, 1))
+            using (Bitmap line = ReadScreen(new Rectangle(r.Left, r.Top + r.Height / 2, r.Width, 1)))
             {
-                using (Graphics g = Graphics.FromImage(line)) g.CopyFromScreen(r.Left, r.Top + r.Height / 2, 0, 0, line.Size);
                 for (int x = 0; x < r.Width; x++)
                     if (line.GetPixel(x, 0).ToArgb() != Color.White.ToArgb()) return true;
             }
@@ -436,14 +443,10 @@ namespace EzDisplay.Tests
             Assert.AreEqual(new Size(64, 16), preview.Image.Size);
             Assert.AreEqual(new Rectangle(500, 160, 512, 128), Ui.Get(form, "gridBlocks"));
             ChooseResolution(1);
-            Ui.Pump(() => false, 500);
             // A cell of the 16 * 16 grid below the 64 * 16 one, black once the grid is redrawn.
             Point cell = Find<TabControl>("tabControlMain").SelectedTab.PointToScreen(Cell(8, 10));
-            using (Bitmap shot = new Bitmap(1, 1))
-            {
-                using (Graphics g = Graphics.FromImage(shot)) g.CopyFromScreen(cell, Point.Empty, shot.Size);
+            using (Bitmap shot = ReadScreen(new Rectangle(cell, new Size(1, 1))))
                 Assert.AreEqual(Color.Black.ToArgb(), shot.GetPixel(0, 0).ToArgb(), "the grid is not redrawn");
-            }
         }
 
         [Test]
