@@ -213,14 +213,14 @@ namespace EzDisplay
 						{
 							CmdTransX(cmdTxt);
 							Thread.Sleep(0);
-							Thread.Sleep((int)(Convert.ToInt16(numericUpDown_BatchSendDelay.Value)));
+							Thread.Sleep((int)(Convert.ToInt16(Invoke(new Func<decimal>(() => numericUpDown_BatchSendDelay.Value)))));
 						}
 					}
                     Thread.Sleep(0);
 					if (_CancelBatch) break;
 				}
                 Thread.Sleep(0);
-			} while (!_CancelBatch && checkBox_LoopSend.Checked);
+			} while (!_CancelBatch && (bool)Invoke(new Func<bool>(() => checkBox_LoopSend.Checked)));
             Invoke(xfEndProcess);
 			if (_CancelBatch) MessageBox.Show(GetRscString("MessageBox_cancelbatch"), GetRscString("MessageBox_cancelbatch_title"));
 			else MessageBox.Show(GetRscString("MessageBox_cancelbatch2"), GetRscString("MessageBox_cancelbatch_title")); 
@@ -319,6 +319,7 @@ namespace EzDisplay
 		private void DeleteLine()
 		{
 			int i;
+			if (listView_TextCommandList.Items.Count == 0) return;
 
             for (i = _CurrentRow; i < listView_TextCommandList.Items.Count - 1; i++)
             {
@@ -489,6 +490,9 @@ namespace EzDisplay
 								}
 								else textTemp = GetRscString("Message_savecommlog6");
 								xArray = null;
+								if (newImage3 != newBitmap) newImage3.Dispose();
+								if (newBitmap != newImage2) newBitmap.Dispose();
+								newImage.Dispose();
 							}
 						}
 						else textTemp = GetRscString("Message_savecommlog7") + " [ " + headerCode + " ]";
@@ -1034,6 +1038,8 @@ namespace EzDisplay
 			Pen gpen = new Pen(Color.BlueViolet, 10f);
 			Graphics g = Graphics.FromHwnd(me.Handle);
 			g.DrawArc(gpen, 3, 3, me.Width - 7, me.Height - 7, 0, 360);
+			g.Dispose();
+			gpen.Dispose();
 		}
 		private void CircleButton_MouseLeave(object sender, EventArgs e)
 		{
@@ -1042,6 +1048,8 @@ namespace EzDisplay
 			Pen gpen = new Pen(me.BackColor, 10f);
 			Graphics g = Graphics.FromHwnd(me.Handle);
 			g.DrawArc(gpen, 3, 3, me.Width - 7, me.Height - 7, 0, 360);
+			g.Dispose();
+			gpen.Dispose();
 		}
 		[DllImport("user32.dll", EntryPoint = "PostMessage", CharSet = CharSet.Unicode)]
 		public static extern int PostMessage(IntPtr hwnd, uint wMsg, int wParam, int lParam);
@@ -1090,6 +1098,7 @@ namespace EzDisplay
 				{
 					Brush brush = new SolidBrush(color);
 					g.FillRectangle(brush, (Rectangle)rect);
+					brush.Dispose();
 				}
 				else
 				{
@@ -1109,12 +1118,14 @@ namespace EzDisplay
 				{
 					Brush brush = new SolidBrush(color);
 					g.FillRectangle(brush, (Rectangle)rect);
+					brush.Dispose();
 				}
 				else
 				{
 					g.FillRectangle(wbru, (Rectangle)rect);
 				}
 			}
+			g.Dispose();
         }
         private Rectangle GetBoxRect(int c, int r)
         {
@@ -1642,6 +1653,7 @@ namespace EzDisplay
 		}
 		private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (comboBox1.SelectedIndex < 0 && GroupLinkListBox.SelectedIndex >= 0) return;
             GroupLinkListBox.SelectedIndex = -1;
             int.TryParse(comboBox1.Text, out vLEDCount);
 			fRedrawLED(vLedArrayMode, vLEDCount);
@@ -1934,6 +1946,8 @@ namespace EzDisplay
 						LEDModule.LEDs[j] = System.Drawing.Color.FromArgb((int)data[j * 3], (int)data[j * 3 + 1], (int)data[j * 3 + 2]);
 					}
 					LEDGroups.Add(LEDKeyName, LEDModule);
+					int n;
+					if (int.TryParse(LEDKeyName.Substring(LEDKeyName.LastIndexOf('-') + 1), out n) && n > GroupCount) GroupCount = n;
 				}
 			}
 		}
@@ -1951,7 +1965,7 @@ namespace EzDisplay
 
 		private void GroupLinkListBox_SelectedIndexChanged(object sender, EventArgs e)
 		{
-            comboBox1.SelectedIndex = -1;
+            if (GroupLinkListBox.SelectedIndex >= 0) comboBox1.SelectedIndex = -1;
 			LastSelectIndex = CurrentSelectIndex;
 			//key = text, value = LEDModule
 			if (LastSelectIndex != string.Empty && LEDGroups.ContainsKey(LastSelectIndex))

@@ -299,6 +299,7 @@ namespace EzDisplay.Tests
             Find<Button>("button_Clear").PerformClick();
             ListViewEx list = Find<ListViewEx>("listView_TextCommandList");
             Assert.AreEqual(0, list.Items.Count);
+            Find<Button>("button_Remove").PerformClick();
             Find<NumericUpDown>("numericUpDown_BatchSendDelay").Value = 5;
             Find<CheckBox>("checkBox_LoopSend").Checked = false;
             Ui.Expect(Ui.PickFile(path));
@@ -399,9 +400,14 @@ namespace EzDisplay.Tests
             Ui.Expect(Ui.PickFile(path));
             Find<Button>("btLinkOpen").PerformClick();
             CollectionAssert.AreEqual(new[] { "R16-2", "R12-1" }, group.Items);
+            ComboBox counts = Find<ComboBox>("comboBox1");
+            counts.SelectedIndex = 2;
             group.SelectedIndex = 1;
+            Assert.AreEqual(1, group.SelectedIndex);
             Assert.AreEqual(12, LEDs().Length);
             Assert.AreEqual(Color.Red.ToArgb(), LEDs()[0].BackColor.ToArgb());
+            counts.SelectedIndex = 2;
+            Assert.AreEqual(24, LEDs().Length);
             mark = Device.Lines.Length;
             Find<Button>("btGroupSend").PerformClick();
             Assert.Contains(sent, Device.Since(mark));
@@ -646,6 +652,12 @@ namespace EzDisplay.Tests
             Find<Button>("btLinkOpen").PerformClick();
             Assert.AreEqual("File Error|This file does not match the format of EzDisplayRGB", Ui.Seen[1]);
             CollectionAssert.AreEqual(new[] { "R12-2" }, group.Items);
+            // An opened module's number is not given to the next one added.
+            File.WriteAllText(path, "[CONFIG]\nAPPLICATION=LUMEXEZDISPLAYRGB\nDEVICES=1\n00=R12-3\n[R12-3]\nHEX=" + new string('0', 72) + "\n");
+            Ui.Expect(Ui.PickFile(path));
+            Find<Button>("btLinkOpen").PerformClick();
+            Find<Button>("btLinkAdd").PerformClick();
+            CollectionAssert.AreEqual(new[] { "R12-3", "R12-4" }, group.Items);
         }
 
         [Test]
