@@ -86,27 +86,27 @@ namespace Utility
         }
 
         /// <summary>
-        /// Unpacks an RRRGGGBB byte, but every field goes through Bit2ToByte, so only the two low
-        /// bits of the red and green fields affect the result.
+        /// Unpacks an RRRGGGBB byte: the 3-bit red and green fields go through Bit3ToByte, the
+        /// 2-bit blue field through Bit2ToByte.
         /// </summary>
         public static Color ConvertByteToColor(byte v)
         {
-            byte r = Bit2ToByte((byte)((v & 0xE0) >> 5));
-            int g = Bit2ToByte((byte)((v & 0x1C) >> 2));
+            byte r = Bit3ToByte((byte)((v & 0xE0) >> 5));
+            int g = Bit3ToByte((byte)((v & 0x1C) >> 2));
             int b = Bit2ToByte((byte)(v & 0x03));
             return System.Drawing.Color.FromArgb(r, g, b);
         }
 
         /// <summary>
-        /// Expands a packed bit run, most significant bit first, into one byte per bit; src needs
-        /// at least len / 8 bytes (rounded up) from offset, and target needs len bytes from
-        /// offset2.
+        /// Expands a packed bit run, most significant bit first, into one byte per bit, step bytes
+        /// apart; src needs at least len / 8 bytes (rounded up) from offset, and target needs
+        /// len * step bytes from offset2.
         /// </summary>
-        public static void ExpandBit2Byte(ref byte[] src, int offset, ref byte[] target, int offset2, int len, byte ValFor0, byte ValFor1)
+        public static void ExpandBit2Byte(ref byte[] src, int offset, ref byte[] target, int offset2, int len, byte ValFor0, byte ValFor1, int step = 1)
         {
             for (int p = 0; p < len; p++)
             {
-                target[p + offset2] = ((src[offset + (p / 8)] & (0x01 << (7 - (p % 8)))) == 0) ? ValFor0 : ValFor1;
+                target[p * step + offset2] = ((src[offset + (p / 8)] & (0x01 << (7 - (p % 8)))) == 0) ? ValFor0 : ValFor1;
             }
         }
 
@@ -264,6 +264,9 @@ namespace Utility
             // fractional sizes are truncated.
             SizeText.Width = (int)objGraphics.MeasureString(sImageText, objFont).Width;
             SizeText.Height = (int)objGraphics.MeasureString(sImageText, objFont).Height;
+            objGraphics.Dispose();
+            objFont.Dispose();
+            objBmpImage.Dispose();
             return (SizeText);
         }
 
@@ -277,6 +280,7 @@ namespace Utility
             Bitmap objBmpImage = new Bitmap(bmpSize.Width, bmpSize.Height, PixelFormat.Format32bppRgb);
 
             Graphics objGraphics = Graphics.FromImage(objBmpImage);
+            SolidBrush objBrush = new SolidBrush(forecolor);
 
             // Clears to the background first, because Format32bppRgb has no alpha and starts out
             // black.
@@ -290,17 +294,20 @@ namespace Utility
             if (bMultiline)
             {
                 // Now Draw the text.
-                objGraphics.DrawString(sImageText, objFont, new SolidBrush(forecolor), new Rectangle(0, 0, bmpSize.Width, bmpSize.Height));
+                objGraphics.DrawString(sImageText, objFont, objBrush, new Rectangle(0, 0, bmpSize.Width, bmpSize.Height));
             }
             else
             {
                 // Now Draw the text.
-                objGraphics.DrawString(sImageText, objFont, new SolidBrush(forecolor), 0, 0);
+                objGraphics.DrawString(sImageText, objFont, objBrush, 0, 0);
             }
 
 
             // Flush all graphics changes to the bitmap.
             objGraphics.Flush();
+            objGraphics.Dispose();
+            objBrush.Dispose();
+            objFont.Dispose();
 
             return (objBmpImage);
         }
@@ -400,9 +407,9 @@ namespace Utility
         // Calculate and return the CRC(Cyclical Redundancy Code) 32.
         public static uint fGetCRC32(ref byte[] buf, int posStart, int len)
         {
-            // The table is built lazily on first use; this check is not locked against concurrent
-            // first calls.
-            if (crc32_Table == null) InitCRC32();
+            // The table is built lazily on first use, under a lock so that no call reads it half
+            // filled.
+            lock (typeof(exTools)) if (crc32_Table == null) InitCRC32();
 
             // Standard CRC-32: start at all ones, process bytes low bit first through the table,
             // and invert at the end; len bytes are read from posStart.
@@ -562,24 +569,24 @@ namespace Utility
         {
             Int32 i;
 
-            byte[] buf = new byte[(bc.Length) * 2];
+            byte[] buf = new byte[(bc.Length + 1) * 2];
             i = 0;
-            for (Int32 j = 0; j < (bc.Length - 1); j++)
+            for (Int32 j = 0; j < bc.Length; j++)
             {
-                if (bc[j] == 13 && bc[j + 1] == 10)
+                if (bc[j] == 13 && j + 1 < bc.Length && bc[j + 1] == 10)
                     break;
                 if (j + 1 == bc.Length)
                 {
-                    buf[i++] = bc[j];
                     buf[i++] = 0x0;
+                    buf[i++] = bc[j];
                     break;
                 }
                 else
                 {
                     if (bc[j] < 128 && bc[j + 1] != 0)
                     {
-                        buf[i++] = bc[j];
                         buf[i++] = 0x0;
+                        buf[i++] = bc[j];
                     }
                     else
                     {
@@ -588,8 +595,8 @@ namespace Utility
                     }
                 }
             }
-            // Two trailing zero bytes end the buffer, which is sized at twice the input so that
-            // they fit.
+            // Two trailing zero bytes end the buffer, which is sized at twice the input plus two so
+            // that they fit.
             buf[i++] = 0x0;
             buf[i] = 0x0;
             return System.Text.Encoding.BigEndianUnicode.GetString(buf);
@@ -609,7 +616,7 @@ namespace Utility
 
             do
             {
-                fp = content.IndexOf('\r', startPos + 1);
+                fp = content.IndexOf('\r', Math.Min(startPos + 1, content.Length));
 
                 if (fp > 0)
                 {
@@ -704,7 +711,8 @@ namespace Utility
 
         /// <summary>
         /// Mixed-sign day and hour values return the time unchanged; otherwise the span is added,
-        /// or subtracted when nDays is negative, so a negative hour with zero days is added.
+        /// or its length subtracted when nDays is negative, so a negative hour with zero days is
+        /// added.
         /// </summary>
         public static System.DateTime fGetTimeOffset(System.DateTime refTime, int nDays, int nHours)
         {
@@ -713,7 +721,7 @@ namespace Utility
             if ((nDays) >= 0)
                 return (refTime.Add(tm));
             else
-                return (refTime.Subtract(tm));
+                return (refTime.Subtract(tm.Duration()));
         }
 
         public static int fGetWeekNumber(System.DateTime dtPassed)

@@ -145,6 +145,7 @@ namespace Utility
                 bmp = new Bitmap(ResolutionInfo.Width, ResolutionInfo.Height, PixelFormat.Format24bppRgb);
                 dest = exTools.GetByteArrayFromImage(bmp, ImageFormat.Bmp);
                 offset = (int)exTools.fGetValueFromBytes(dest, 10, 4);
+                bmp.Dispose();
             }
             else
             {
@@ -178,10 +179,10 @@ namespace Utility
             }
             catch (Exception)
             {
+                bmp.Dispose();
                 return (false);
             }
-            // The bitmap is disposed and Modified cleared only on success; a failed save returns
-            // early.
+            // Modified is cleared only on success; a failed save returns early.
             bmp.Dispose();
             Modified = false;
             return (true);
@@ -245,9 +246,9 @@ namespace Utility
             {
                 return (false);
             }
-            // A blank 8bpp bitmap of page size, used only as a BMP byte template for the expanded
-            // mono data.
-            Bitmap orgBmp = new Bitmap(this.ResolutionInfo.Width, this.ResolutionInfo.Height, PixelFormat.Format8bppIndexed);
+            // A blank 24bpp bitmap of page size, used only as a BMP byte template for the expanded
+            // mono data, three bytes a pixel as SetDataToMatrix reads them.
+            Bitmap orgBmp = new Bitmap(this.ResolutionInfo.Width, this.ResolutionInfo.Height, PixelFormat.Format24bppRgb);
             Bitmap newBmp;
             // Images of a different size are scaled to the page resolution.
             if (imgSrc.Width != this.ResolutionInfo.Width || imgSrc.Height != this.ResolutionInfo.Height)
@@ -274,14 +275,20 @@ namespace Utility
                 // Mono loading goes to 1bpp and then expands each bit to 0 or 0xFF; bit rows are
                 // read as one continuous run, which matches the image only when width is a
                 // multiple of 32.
-                dest = exTools.GetByteArrayFromImage(exTools.ConvertBitmapFormat(wbmp, PixelFormat.Format1bppIndexed), ImageFormat.Bmp);
+                Bitmap monoBmp = exTools.ConvertBitmapFormat(wbmp, PixelFormat.Format1bppIndexed);
+                dest = exTools.GetByteArrayFromImage(monoBmp, ImageFormat.Bmp);
+                monoBmp.Dispose();
                 int offset1 = (int)exTools.fGetValueFromBytes(dest, 10, 4);
                 byte[] dest2 = exTools.GetByteArrayFromImage(orgBmp, ImageFormat.Bmp);
                 int offset2 = (int)exTools.fGetValueFromBytes(dest2, 10, 4);
                 // Zero bits become 0 and set bits 0xFF; SetDataToMatrix then reads 0 as white.
-                exTools.ExpandBit2Byte(ref dest, offset1, ref dest2, offset2, this.ResolutionInfo.Width * this.ResolutionInfo.Height, 0, 0xFF);
+                exTools.ExpandBit2Byte(ref dest, offset1, ref dest2, offset2, this.ResolutionInfo.Width * this.ResolutionInfo.Height, 0, 0xFF, 3);
                 this.SetDataToMatrix(dest2, true);
             }
+            wbmp.Dispose();
+            orgBmp.Dispose();
+            if (newBmp != imgSrc) newBmp.Dispose();
+            imgSrc.Dispose();
             newBmp = null;
             return (true);
         }
@@ -300,6 +307,7 @@ namespace Utility
                     bmp.SetPixel(k, j, this.xSketchMaker[k, j]);
                 }
             }
+            xn.Dispose();
             return (bmp);
         }
 

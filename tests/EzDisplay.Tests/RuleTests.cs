@@ -88,6 +88,33 @@ namespace EzDisplay.Tests
         }
 
         [Test]
+        public void ExTools_PackedColourUsesAllThreeBitsOfRedAndGreen()
+        {
+            Assert.AreEqual(Color.FromArgb(0xC0, 0, 0).ToArgb(), exTools.ConvertByteToColor(0x80).ToArgb());
+            Assert.AreEqual(Color.FromArgb(0xFF, 0xFF, 0xFF).ToArgb(), exTools.ConvertByteToColor(0xFF).ToArgb());
+            Assert.AreEqual(Color.FromArgb(0, 0xC0, 0x7F).ToArgb(), exTools.ConvertByteToColor(0x11).ToArgb());
+        }
+
+        [Test]
+        public void ExTools_TextHelpersKeepTheLastCharacterAndTakeEmptyInput()
+        {
+            Assert.AreEqual("ABC", exTools.fBinToUnicodeString(new byte[] { 0x41, 0x42, 0x43 }).TrimEnd('\0'));
+            Assert.AreEqual("AB", exTools.fBinToUnicodeString(new byte[] { 0x41, 0x42, 13, 10, 0x43 }).TrimEnd('\0'));
+            CollectionAssert.IsEmpty(exTools.fSplitContentToStrings(""));
+            CollectionAssert.AreEqual(new[] { "a", "\rb" }, exTools.fSplitContentToStrings("a\rb"));
+        }
+
+        [Test]
+        public void ExTools_NegativeOffsetsGoBackInTime()
+        {
+            DateTime t = new DateTime(2026, 1, 10, 12, 0, 0);
+            Assert.AreEqual(t.AddDays(-2), exTools.fGetTimeOffset(t, -2, 0));
+            Assert.AreEqual(t.AddHours(-51), exTools.fGetTimeOffset(t, -2, -3));
+            Assert.AreEqual(t.AddHours(-3), exTools.fGetTimeOffset(t, 0, -3));
+            Assert.AreEqual(t, exTools.fGetTimeOffset(t, -1, 3));
+        }
+
+        [Test]
         public void ExTools_ConvertBitmapFormatKeepsThePixels()
         {
             Bitmap src = new Bitmap(3, 2, PixelFormat.Format32bppArgb);
