@@ -13,9 +13,9 @@ namespace Utility
     public class exTools
     {
 
-        const byte ll = 192;        /* 1100 0000 */
-        const byte mm = 56;         /* 0011 1000 */
-        const byte ss = 7;          /* 0000 0111 */
+        const byte HighBits = 192;      /* 1100 0000 */
+        const byte MiddleBits = 56;     /* 0011 1000 */
+        const byte LowBits = 7;         /* 0000 0111 */
 
 
         /// <summary>
@@ -44,11 +44,11 @@ namespace Utility
         {
             byte val = 0;
             if ((v & 0x04) != 0)
-                val |= ll;
+                val |= HighBits;
             if ((v & 0x02) != 0)
-                val |= mm;
+                val |= MiddleBits;
             if ((v & 0x01) != 0)
-                val |= ss;
+                val |= LowBits;
             return val;
         }
         /// <summary>
@@ -189,7 +189,7 @@ namespace Utility
 
             Bits = new byte[byteRowWidth * RowHeight];
 
-            int pos, byteIdx, tmp;
+            int bit;
             int bpos, vidx, vbit;
 
             for (int rows = 0; rows < RowHeight; rows++)
@@ -197,16 +197,11 @@ namespace Utility
                 for (int cols = 0; cols < ColWidth; cols++)
                 {
                     // Start bit -> Last bit.  And, raw data order is RowFirst
-                    pos = cols;
-                    tmp = rows;
-
-                    if (tmp < 0 || tmp >= RowHeight) break;
-                    if (pos < 0 || pos >= ColWidth) continue;
                     bpos = (cols / 8);          // byte position to fill 
                     vbit = (cols % 8);          // Bit position to fill
                     vidx = (rows * byteRowWidth) + bpos;
-                    byteIdx = (byteData[offset + (tmp * ColWidth) + pos] > 0) ? 1 : 0;
-                    Bits[vidx] |= (byte)(byteIdx << (7 - vbit));
+                    bit = (byteData[offset + (rows * ColWidth) + cols] > 0) ? 1 : 0;
+                    Bits[vidx] |= (byte)(bit << (7 - vbit));
                 }
             }
             return Bits;
@@ -694,9 +689,9 @@ namespace Utility
         /// </summary>
         public static bool IsUniCodeString(string veriString)
         {
-            Encoding eucKR = Encoding.ASCII;
-            byte[] btStr = eucKR.GetBytes(veriString.ToCharArray());
-            string newStr = eucKR.GetString(btStr);
+            Encoding ascii = Encoding.ASCII;
+            byte[] btStr = ascii.GetBytes(veriString.ToCharArray());
+            string newStr = ascii.GetString(btStr);
             return (veriString != newStr);
         }
         public static void fStringToAsciiBytes(string ucs, ref byte[] data)

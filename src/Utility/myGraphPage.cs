@@ -295,11 +295,11 @@ namespace Utility
         public Bitmap GetBitmap()
         {
             Bitmap bmp = new Bitmap(this.ResolutionInfo.Width, this.ResolutionInfo.Height);
-            Graphics xn = Graphics.FromImage(bmp);
+            Graphics g = Graphics.FromImage(bmp);
 
             int width = this.ResolutionInfo.Width;
             int height = this.ResolutionInfo.Height;
-            xn.Clear(Color.Black);
+            g.Clear(Color.Black);
             for (int j = 0; j < height; j++)
             {
                 for (int k = 0; k < width; k++)
@@ -307,7 +307,7 @@ namespace Utility
                     bmp.SetPixel(k, j, this.xSketchMaker[k, j]);
                 }
             }
-            xn.Dispose();
+            g.Dispose();
             return (bmp);
         }
 
