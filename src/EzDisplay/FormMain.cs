@@ -53,7 +53,7 @@ namespace EzDisplay
             myPages = new GraphPageContent[7];
             for (byte i = 0; i < 7; i++)
 			{
-				myPages[i] = new GraphPageContent(i,false,0,ResolutionMatrix[(int)0]);
+				myPages[i] = new GraphPageContent(i,false,0,ResolutionMatrix[0]);
 			}
 			_SystemEnvDir = System.IO.Directory.GetCurrentDirectory();
             _lastWorkPath = _SystemEnvDir;
@@ -213,7 +213,7 @@ namespace EzDisplay
 						{
 							CmdTransX(cmdTxt);
 							Thread.Sleep(0);
-							Thread.Sleep((int)(Convert.ToInt16(Invoke(new Func<decimal>(() => numericUpDown_BatchSendDelay.Value)))));
+							Thread.Sleep(Convert.ToInt16(Invoke(new Func<decimal>(() => numericUpDown_BatchSendDelay.Value))));
 						}
 					}
                     Thread.Sleep(0);
@@ -482,10 +482,10 @@ namespace EzDisplay
 
 								xArray = exTools.GetByteArrayFromImage(newImage3, ImageFormat.Bmp);
 								i = (int)exTools.fGetValueFromBytes(xArray, 10, 4);
-								if (!bToAir) exTools.fXOR(ref xArray, i, (int)-1, (byte)255);
-								if (uart != null && uart.SendBinary(xArray, (int)i, xArray.Length - i))
+								if (!bToAir) exTools.fXOR(ref xArray, i, -1, 255);
+								if (uart != null && uart.SendBinary(xArray, i, xArray.Length - i))
 								{
-									if (CheckForResponse(true, (int)69, (int)5000)) textTemp = GetRscString("Message_savecommlog4");
+									if (CheckForResponse(true, 69, 5000)) textTemp = GetRscString("Message_savecommlog4");
 									else textTemp = GetRscString("Message_savecommlog5");
 								}
 								else textTemp = GetRscString("Message_savecommlog6");
@@ -501,7 +501,7 @@ namespace EzDisplay
 				case 'W':
 				case 'w':
 					Thread.Sleep(0);
-					Thread.Sleep((int)(Convert.ToInt16(headerCode)));
+					Thread.Sleep(Convert.ToInt16(headerCode));
 					textTemp = GetRscString("Message_savecommlog8") + " " + headerCode + GetRscString("Message_savecommlog9");
 					break;
 				default:
@@ -513,7 +513,7 @@ namespace EzDisplay
 			{
 				if (uart != null && uart.SendText(cmdTxt))
 				{
-					if (CheckForResponse(true, (int)69, (int)5000)) textTemp = GetRscString("Message_savecommlog11") + cmdTxt;
+					if (CheckForResponse(true, 69, 5000)) textTemp = GetRscString("Message_savecommlog11") + cmdTxt;
 					else textTemp = GetRscString("Message_savecommlog12") + cmdTxt;
 				}
 				else textTemp = GetRscString("Message_savecommlog13") + cmdTxt;
@@ -649,7 +649,7 @@ namespace EzDisplay
                 listView_TextCommandList.GetEmbeddedControl(1, i).Text = cmd;
 				listView_TextCommandList.Items[i].Checked = jj1.GetBool("Checked", "cmd" + (i), false);
 			}
-			numericUpDown_BatchSendDelay.Value = (int)jj1.GetInt("Config", "Delay", (int)5);
+			numericUpDown_BatchSendDelay.Value = jj1.GetInt("Config", "Delay", 5);
 			checkBox_LoopSend.Checked = jj1.GetBool("Config", "Loop", false);
             this.ResumeLayout();
         }
@@ -763,7 +763,7 @@ namespace EzDisplay
                 string result;
                 if (uart.SendBinary(xArray, 0, 2))
                 {
-                    if (CheckForResponse(true, (int)69, (int)5000)) result = GetRscString("Message_savecommlog11") + " 0xf601";
+                    if (CheckForResponse(true, 69, 5000)) result = GetRscString("Message_savecommlog11") + " 0xf601";
                     else result = GetRscString("Message_savecommlog12") + " 0xf601";
                 }
                 else result = GetRscString("Message_savecommlog13") + " 0xf601";
@@ -863,7 +863,7 @@ namespace EzDisplay
 			appName += exTools.GetAssemblyVersion();
 			appName += " ]";
 			this.Text = appName;
-			ClockSendingPeriod = jj1.GetInt("APP", "CLOCK_PERIOD", (int)1000);
+			ClockSendingPeriod = jj1.GetInt("APP", "CLOCK_PERIOD", 1000);
 
             List<string> keysList;
             keysList = jj1.GetAllKeyNames("CODE");
@@ -976,7 +976,7 @@ namespace EzDisplay
                 btCurrentPage.Update();
 
                 comboBox_Resolution.SelectedIndex = -1;
-                comboBox_Resolution.SelectedIndex = (int)myPages[CurrentPageNo].ResolutionMode;
+                comboBox_Resolution.SelectedIndex = myPages[CurrentPageNo].ResolutionMode;
                 string buf;
                 buf = string.Format("ATfc=({0})", CurrentPageNo);
                 SendCommand(buf);
@@ -1059,7 +1059,7 @@ namespace EzDisplay
 
         private void fDoSync(Object source, ElapsedEventArgs e)
         {
-			PostMessage(meHandler, 0xF001u, (int)0, (int)0);
+			PostMessage(meHandler, 0xF001u, 0, 0);
         }
 
         #endregion
@@ -1097,12 +1097,12 @@ namespace EzDisplay
 				if (bDrawOrClear)
 				{
 					Brush brush = new SolidBrush(color);
-					g.FillRectangle(brush, (Rectangle)rect);
+					g.FillRectangle(brush, rect);
 					brush.Dispose();
 				}
 				else
 				{
-					g.FillRectangle(wbru, (Rectangle)rect);
+					g.FillRectangle(wbru, rect);
 				}
 			}
         }
@@ -1117,12 +1117,12 @@ namespace EzDisplay
 				if (bDrawOrClear)
 				{
 					Brush brush = new SolidBrush(color);
-					g.FillRectangle(brush, (Rectangle)rect);
+					g.FillRectangle(brush, rect);
 					brush.Dispose();
 				}
 				else
 				{
-					g.FillRectangle(wbru, (Rectangle)rect);
+					g.FillRectangle(wbru, rect);
 				}
 			}
 			g.Dispose();
@@ -1261,7 +1261,7 @@ namespace EzDisplay
 		}
 		private void ActHScrollbarSliding(object sender, EventArgs e)
 		{
-			iSlidePosition = (int)theScrollBar.Value;
+			iSlidePosition = theScrollBar.Value;
 			tabPage2.Invalidate(gridBlocks);
 			theLabel.Text = "Position : " + iSlidePosition.ToString();
 		}
@@ -1273,24 +1273,24 @@ namespace EzDisplay
 			mode = Convert.ToByte(comboBox_Resolution.SelectedIndex);
 			for (byte i = 0; i < 7;i++)
             {
-				myPages[i].SetResolution(mode, (resolutionset)ResolutionMatrix[(int)mode],true);
+				myPages[i].SetResolution(mode, ResolutionMatrix[mode],true);
             }
 			BuildNewPictureBox();
 			textBox_Text2Image.Text = string.Empty;
 
-            int col = (int)myPages[CurrentPageNo].ResolutionInfo.Width;
+            int col = myPages[CurrentPageNo].ResolutionInfo.Width;
 			
             if (col > _DrawGridMatrixWidthMax) col = _DrawGridMatrixWidthMax;
-			int height = (int)myPages[CurrentPageNo].ResolutionInfo.Height;
+			int height = myPages[CurrentPageNo].ResolutionInfo.Height;
 
 			gridBlocks = new Rectangle(
 								_DrawGridMatrixZeroPointX1,
 								myPages[CurrentPageNo].ResolutionInfo.PosY,
-								(int)myPages[CurrentPageNo].ResolutionInfo.GridSize * col,
-                                (int)myPages[CurrentPageNo].ResolutionInfo.GridSize * height
+								myPages[CurrentPageNo].ResolutionInfo.GridSize * col,
+                                myPages[CurrentPageNo].ResolutionInfo.GridSize * height
 								);
 
-			if ((Boolean)((resolutionset)ResolutionMatrix[(int)mode]).bUseScrollBar)
+			if (ResolutionMatrix[mode].bUseScrollBar)
 			{
 				if (theScrollBar == null)
 				{
@@ -1300,20 +1300,20 @@ namespace EzDisplay
 					tabPage2.Controls.Add(theLabel);
 				}
 				theScrollBar.Location = new Point(
-										 (int)((resolutionset)ResolutionMatrix[(int)mode]).ScrollX,
-										 (int)((resolutionset)ResolutionMatrix[(int)mode]).ScrollY
+										 ResolutionMatrix[mode].ScrollX,
+										 ResolutionMatrix[mode].ScrollY
 										 );
 				theScrollBar.SmallChange = 1;
 				theScrollBar.LargeChange = 5;
 				theScrollBar.ValueChanged += new EventHandler(ActHScrollbarSliding);
                 theScrollBar.Width = _DrawGridMatrixWidthMax * 3;
 				theScrollBar.Minimum = 0;
-				theScrollBar.Maximum = (int)((resolutionset)ResolutionMatrix[(int)mode]).Width - _DrawGridMatrixWidthMax - 1 + theScrollBar.LargeChange;
+				theScrollBar.Maximum = ResolutionMatrix[mode].Width - _DrawGridMatrixWidthMax - 1 + theScrollBar.LargeChange;
                 theScrollBar.Value = 0;
 				theScrollBar.Visible = true;
 				theLabel.Location = new Point(
-										(int)((resolutionset)ResolutionMatrix[(int)mode]).ScrollX,
-										(int)((resolutionset)ResolutionMatrix[(int)mode]).ScrollY + 
+										ResolutionMatrix[mode].ScrollX,
+										ResolutionMatrix[mode].ScrollY + 
 										theScrollBar.Height + 2
 										);
 				theLabel.Width = 100;
@@ -1333,16 +1333,16 @@ namespace EzDisplay
 		}
 		private void BuildNewPictureBox()
 		{
-			if ((Boolean)myPages[CurrentPageNo].ResolutionInfo.bUsePicBox)
+			if (myPages[CurrentPageNo].ResolutionInfo.bUsePicBox)
             {
 				pictureBox_PageA.Visible = true;
 
 				pictureBox_PageA.Image = null;
-				pictureBox_PageA.Location = new Point((int)myPages[CurrentPageNo].ResolutionInfo.PicBoxX, (int)myPages[CurrentPageNo].ResolutionInfo.PicBoxY);
+				pictureBox_PageA.Location = new Point(myPages[CurrentPageNo].ResolutionInfo.PicBoxX, myPages[CurrentPageNo].ResolutionInfo.PicBoxY);
 
 				pictureBox_PageA.Image = myPages[CurrentPageNo].GetBitmap();
-				pictureBox_PageA.Width = (int)myPages[CurrentPageNo].ResolutionInfo.Width + 2;
-				pictureBox_PageA.Height = (int)myPages[CurrentPageNo].ResolutionInfo.Height + 2;
+				pictureBox_PageA.Width = myPages[CurrentPageNo].ResolutionInfo.Width + 2;
+				pictureBox_PageA.Height = myPages[CurrentPageNo].ResolutionInfo.Height + 2;
                 pictureBox_PageA.Invalidate();
 			}
 			else
@@ -1461,7 +1461,7 @@ namespace EzDisplay
 			return retVal;
 
 		}
-		private bool CheckForResponse(bool waitforResponse = true,int code = (int)69,int waitMS= 5000)
+		private bool CheckForResponse(bool waitforResponse = true,int code = 69,int waitMS= 5000)
 		{
 			int ru;
 			do
@@ -1482,7 +1482,7 @@ namespace EzDisplay
 			string headerCode = "ATf7=(" + modeIdx + ")";
 			if (uart.SendText(headerCode))
 			{
-				if (CheckForResponse(true,(int)69,(int)5000)) result = GetRscString("Message_savecommlog11") + headerCode;
+				if (CheckForResponse(true,69,5000)) result = GetRscString("Message_savecommlog11") + headerCode;
 				else result = GetRscString("Message_savecommlog12") + headerCode;
 			}
             else result = GetRscString("Message_savecommlog13") + headerCode;
@@ -1494,7 +1494,7 @@ namespace EzDisplay
             string headerCode = "ATf6=(" + modeIdx + ")";
             if (uart.SendText(headerCode))
             {
-                if (CheckForResponse(true, (int)69, (int)5000)) result = GetRscString("Message_savecommlog11") + headerCode;
+                if (CheckForResponse(true, 69, 5000)) result = GetRscString("Message_savecommlog11") + headerCode;
                 else result = GetRscString("Message_savecommlog12") + headerCode;
             }
             else result = GetRscString("Message_savecommlog13") + headerCode;
@@ -1884,7 +1884,7 @@ namespace EzDisplay
 				{
 					clsLEDModule LEDModule = LEDGroups[GroupLinkListBox.Items[i].ToString()];
 					Color[] LEDSet = LEDModule.LEDs;
-					iniHandler.WriteKey("CONFIG", ((int)i).ToString("00"), GroupLinkListBox.Items[i].ToString());
+					iniHandler.WriteKey("CONFIG", i.ToString("00"), GroupLinkListBox.Items[i].ToString());
                     byte[]  data = new byte[LEDSet.Length * 3];
 					for (int j = 0; j < LEDSet.Length; j++)
 					{
@@ -1943,7 +1943,7 @@ namespace EzDisplay
 					LEDModule.LEDs = new Color[data.Length / 3];
 					for (int j = 0; j < LEDModule.LEDs.Length; j++)
 					{
-						LEDModule.LEDs[j] = System.Drawing.Color.FromArgb((int)data[j * 3], (int)data[j * 3 + 1], (int)data[j * 3 + 2]);
+						LEDModule.LEDs[j] = System.Drawing.Color.FromArgb(data[j * 3], data[j * 3 + 1], data[j * 3 + 2]);
 					}
 					LEDGroups.Add(LEDKeyName, LEDModule);
 					int n;
@@ -2108,8 +2108,8 @@ namespace EzDisplay
 				}
 				if (!bInside) return null;
 			}
-			column = (int)(x - _DrawGridMatrixZeroPointX1) / (int)myPages[CurrentPageNo].ResolutionInfo.GridSize;
-			row = (int)(y - myPages[CurrentPageNo].ResolutionInfo.PosY) / (int)myPages[CurrentPageNo].ResolutionInfo.GridSize;
+			column = (x - _DrawGridMatrixZeroPointX1) / myPages[CurrentPageNo].ResolutionInfo.GridSize;
+			row = (y - myPages[CurrentPageNo].ResolutionInfo.PosY) / myPages[CurrentPageNo].ResolutionInfo.GridSize;
 			if (verify)
 			{
 				if (column < 0 || row < 0) return null;
@@ -2140,11 +2140,11 @@ namespace EzDisplay
                 if (pt != null)
                 {
 					_DoReDrawGridDots = true;
-					int col = (int)myPages[CurrentPageNo].ResolutionInfo.Width;
-                    int row = (int)myPages[CurrentPageNo].ResolutionInfo.Height;
+					int col = myPages[CurrentPageNo].ResolutionInfo.Width;
+                    int row = myPages[CurrentPageNo].ResolutionInfo.Height;
 					if (e.Button == MouseButtons.Left)
 					{
-						if ((pt.Col) >= 0 && pt.Col + iSlidePosition < (int)myPages[CurrentPageNo].ResolutionInfo.Width && (pt.Row) >= 0 && pt.Row < (int)myPages[CurrentPageNo].ResolutionInfo.Height)
+						if ((pt.Col) >= 0 && pt.Col + iSlidePosition < myPages[CurrentPageNo].ResolutionInfo.Width && (pt.Row) >= 0 && pt.Row < myPages[CurrentPageNo].ResolutionInfo.Height)
 						{
                             myPages[CurrentPageNo].xSketchMaker[pt.Col + iSlidePosition, pt.Row] = UsedColor;
 							DrawDataBox(pt.Col, pt.Row, true, UsedColor);
@@ -2153,7 +2153,7 @@ namespace EzDisplay
 					else if (e.Button == MouseButtons.Right)
 					{
 
-                        if ((pt.Col) >= 0 && (pt.Col + iSlidePosition) < (int)myPages[CurrentPageNo].ResolutionInfo.Width && (pt.Row) >= 0 && (pt.Row) < (int)myPages[CurrentPageNo].ResolutionInfo.Height)
+                        if ((pt.Col) >= 0 && (pt.Col + iSlidePosition) < myPages[CurrentPageNo].ResolutionInfo.Width && (pt.Row) >= 0 && (pt.Row) < myPages[CurrentPageNo].ResolutionInfo.Height)
 						{
                             myPages[CurrentPageNo].xSketchMaker[pt.Col + iSlidePosition, pt.Row] = Color.Black;
 							DrawDataBox(pt.Col, pt.Row, false, Color.Black);
@@ -2171,11 +2171,11 @@ namespace EzDisplay
 				clsGridPosCR pt = CalculatePosition(e.X, e.Y);
                 if (pt != null)
 				{
-					int col = (int)myPages[CurrentPageNo].ResolutionInfo.Width;
-					int row = (int)myPages[CurrentPageNo].ResolutionInfo.Height;
+					int col = myPages[CurrentPageNo].ResolutionInfo.Width;
+					int row = myPages[CurrentPageNo].ResolutionInfo.Height;
 					if (e.Button == MouseButtons.Left)
 					{
-						if (pt.Col >= 0 && pt.Col + iSlidePosition < (int)myPages[CurrentPageNo].ResolutionInfo.Width && pt.Row >= 0 && pt.Row < (int)myPages[CurrentPageNo].ResolutionInfo.Height)
+						if (pt.Col >= 0 && pt.Col + iSlidePosition < myPages[CurrentPageNo].ResolutionInfo.Width && pt.Row >= 0 && pt.Row < myPages[CurrentPageNo].ResolutionInfo.Height)
 						{
                             myPages[CurrentPageNo].xSketchMaker[pt.Col + iSlidePosition, pt.Row] = UsedColor;
 							DrawDataBox(pt.Col, pt.Row, true, UsedColor);
@@ -2183,7 +2183,7 @@ namespace EzDisplay
 					}
 					else if (e.Button == MouseButtons.Right)
 					{
-						if (pt.Col >= 0 && pt.Col + iSlidePosition < (int)myPages[CurrentPageNo].ResolutionInfo.Width && pt.Row >= 0 && pt.Row < (int)myPages[CurrentPageNo].ResolutionInfo.Height)
+						if (pt.Col >= 0 && pt.Col + iSlidePosition < myPages[CurrentPageNo].ResolutionInfo.Width && pt.Row >= 0 && pt.Row < myPages[CurrentPageNo].ResolutionInfo.Height)
 						{
                             myPages[CurrentPageNo].xSketchMaker[pt.Col + iSlidePosition, pt.Row] = Color.Black;
 							DrawDataBox(pt.Col, pt.Row, false, Color.Black);
