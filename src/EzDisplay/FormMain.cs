@@ -910,8 +910,6 @@ namespace EzDisplay
             DoubleBuffered = true;
             tabPage2.xc_CallByOnPaint += doPage2Paint;
             tabPage4.xc_CallByOnPaint += doTabPage4Paint;
-            System.Drawing.Drawing2D.GraphicsPath gp = new System.Drawing.Drawing2D.GraphicsPath();
-            System.Drawing.Drawing2D.GraphicsPath gp2 = new System.Drawing.Drawing2D.GraphicsPath();
             string ss;
             foreach (resolutionset resolution in ResolutionMatrix)
             {
@@ -1108,7 +1106,6 @@ namespace EzDisplay
         }
         private void DrawDataBox(int c, int r, bool bDrawOrClear, Color color)
         {
-			var h = this.Handle;
 			Graphics g = Graphics.FromHwnd(tabPage2.Handle);
             if (g == null) return;
             Rectangle rect = GetBoxRect(c, r);
@@ -1132,12 +1129,10 @@ namespace EzDisplay
             Rectangle rect = new Rectangle(-1,-1,0,0);
             int col = myPages[CurrentPageNo].ResolutionInfo.Width;
             int row = myPages[CurrentPageNo].ResolutionInfo.Height;
-            int r1 = c;
-            int c1 = r;
-            if ( (c1 >= 0 && c1 < row) && (r1 >= 0 && r1 < col))
+            if ( (r >= 0 && r < row) && (c >= 0 && c < col))
             {
-				rect = new Rectangle(_DrawGridMatrixZeroPointX1 + r1 * myPages[CurrentPageNo].ResolutionInfo.GridSize + 1,
-                           myPages[CurrentPageNo].ResolutionInfo.PosY + c1 * myPages[CurrentPageNo].ResolutionInfo.GridSize + 1,
+				rect = new Rectangle(_DrawGridMatrixZeroPointX1 + c * myPages[CurrentPageNo].ResolutionInfo.GridSize + 1,
+                           myPages[CurrentPageNo].ResolutionInfo.PosY + r * myPages[CurrentPageNo].ResolutionInfo.GridSize + 1,
                            myPages[CurrentPageNo].ResolutionInfo.GridSize - 1, myPages[CurrentPageNo].ResolutionInfo.GridSize - 1);
             }
             return rect;
@@ -1149,7 +1144,6 @@ namespace EzDisplay
 		}
         private void comboBox_FontNames_SelectedIndexChanged(object sender, EventArgs e)
         {
-			string lastName = _fontName;
 			_fontName = comboBox_FontNames.Text;
 			if (textBox_Text2Image.Text.Length > 0)SetPictureCursor(true);
         }
@@ -1221,13 +1215,13 @@ namespace EzDisplay
 			if (_DoReDrawGridDots)
 			{
 
-				for (int c = 0; c < height; c++)
+				for (int r = 0; r < height; r++)
 				{
-					for (int r = 0; r < col; r++)
+					for (int c = 0; c < col; c++)
 					{
-                        if (myPages[CurrentPageNo].xSketchMaker[r + iSlidePosition, c] != Color.Black)
+                        if (myPages[CurrentPageNo].xSketchMaker[c + iSlidePosition, r] != Color.Black)
 						{
-                            DrawDataBox(e,r, c, true, myPages[CurrentPageNo].xSketchMaker[r + iSlidePosition, c]);							
+                            DrawDataBox(e,c, r, true, myPages[CurrentPageNo].xSketchMaker[c + iSlidePosition, r]);							
 						}
 					}
 				}
@@ -1392,7 +1386,6 @@ namespace EzDisplay
         }
         private void checkedListBox_Style_SelectedValueChanged(object sender, EventArgs e)
         {
-			FontStyle laststyle = _fontStyle;
 			_fontStyle = FontStyle.Regular;
 			if (checkedListBox_Style.SelectedIndex == 2)
 			{
@@ -1549,7 +1542,6 @@ namespace EzDisplay
         }
         private void button_ImageSend_Click(object sender, EventArgs e)
         {
-			string result = string.Empty;
 			byte[] xArray=null;
             if (uart == null)
             {
@@ -2140,8 +2132,6 @@ namespace EzDisplay
                 if (pt != null)
                 {
 					_DoReDrawGridDots = true;
-					int col = myPages[CurrentPageNo].ResolutionInfo.Width;
-                    int row = myPages[CurrentPageNo].ResolutionInfo.Height;
 					if (e.Button == MouseButtons.Left)
 					{
 						if ((pt.Col) >= 0 && pt.Col + iSlidePosition < myPages[CurrentPageNo].ResolutionInfo.Width && (pt.Row) >= 0 && pt.Row < myPages[CurrentPageNo].ResolutionInfo.Height)
@@ -2171,8 +2161,6 @@ namespace EzDisplay
 				clsGridPosCR pt = CalculatePosition(e.X, e.Y);
                 if (pt != null)
 				{
-					int col = myPages[CurrentPageNo].ResolutionInfo.Width;
-					int row = myPages[CurrentPageNo].ResolutionInfo.Height;
 					if (e.Button == MouseButtons.Left)
 					{
 						if (pt.Col >= 0 && pt.Col + iSlidePosition < myPages[CurrentPageNo].ResolutionInfo.Width && pt.Row >= 0 && pt.Row < myPages[CurrentPageNo].ResolutionInfo.Height)
