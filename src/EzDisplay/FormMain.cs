@@ -23,8 +23,8 @@ namespace EzDisplay
         /// Radio Button ga invironment (Use for Ring and Strings)
         /// </summary>
         char vLedArrayMode = 'R';
-        string CurrentSelectIndex = string.Empty;
-        string LastSelectIndex = string.Empty;
+        string CurrentSelectKey = string.Empty;
+        string LastSelectKey = string.Empty;
         public class clsLEDModule
         {
             public char mode;
@@ -156,7 +156,7 @@ namespace EzDisplay
 		Button[] btPagePtr;
 		Button[] rbPagePtr;
 		System.Timers.Timer TimerSync;
-		IntPtr meHandler;
+		IntPtr meHandle;
 		bool _DoReDrawGridDots;
 		bool bShouldGrid;
 		bool _bStartFont;
@@ -330,11 +330,11 @@ namespace EzDisplay
                 ((TextBox)listView_TextCommandList.GetEmbeddedControl(1, i)).Text = listView_TextCommandList.Items[i].SubItems[1].Text;
             }
 			int ri = listView_TextCommandList.Items.Count;
-            Control jj;
-			jj = listView_TextCommandList.GetEmbeddedControl(1, ri - 1);
-			listView_TextCommandList.RemoveEmbeddedControl(jj);
-			jj = listView_TextCommandList.GetEmbeddedControl(2, ri - 1);
-			listView_TextCommandList.RemoveEmbeddedControl(jj);
+            Control ctrl;
+			ctrl = listView_TextCommandList.GetEmbeddedControl(1, ri - 1);
+			listView_TextCommandList.RemoveEmbeddedControl(ctrl);
+			ctrl = listView_TextCommandList.GetEmbeddedControl(2, ri - 1);
+			listView_TextCommandList.RemoveEmbeddedControl(ctrl);
 			listView_TextCommandList.Items.RemoveAt(ri - 1);
 			if (_CurrentRow >= ri - 1) _CurrentRow = ri - 2;
 			listView_TextCommandList.Refresh();
@@ -617,14 +617,14 @@ namespace EzDisplay
         #region System Functions
         private void ClearContent()
 		{
-            TextBox jj;
-            Button ll;
+            TextBox box;
+            Button butt;
 			for (int i = 0; i < listView_TextCommandList.Items.Count; i++)
 			{
-                jj = (TextBox)listView_TextCommandList.GetEmbeddedControl(1,i);
-                if (jj != null) listView_TextCommandList.RemoveEmbeddedControl(jj);
-                ll = (Button)listView_TextCommandList.GetEmbeddedControl(2, i);
-                if (ll != null) listView_TextCommandList.RemoveEmbeddedControl(ll);
+                box = (TextBox)listView_TextCommandList.GetEmbeddedControl(1,i);
+                if (box != null) listView_TextCommandList.RemoveEmbeddedControl(box);
+                butt = (Button)listView_TextCommandList.GetEmbeddedControl(2, i);
+                if (butt != null) listView_TextCommandList.RemoveEmbeddedControl(butt);
 			}
 			listView_TextCommandList.Items.Clear();
 		}
@@ -637,20 +637,20 @@ namespace EzDisplay
 			ClearContent();
 			string cmd;
 			int iTotalCount;
-			WinINI jj1 = new WinINI();
-			jj1.Open(filename);
-			iTotalCount = Convert.ToInt16(jj1.GetKey("Status", "Counts", "*"));
+			WinINI ini = new WinINI();
+			ini.Open(filename);
+			iTotalCount = Convert.ToInt16(ini.GetKey("Status", "Counts", "*"));
             this.SuspendLayout();
 			for (int i = 0; i < iTotalCount; i++)
 			{
 				AddExtraLine(false);
-				cmd = jj1.GetKey("Commands", "cmd" + (i), "");
+				cmd = ini.GetKey("Commands", "cmd" + (i), "");
 				listView_TextCommandList.Items[i].SubItems[1].Text = cmd;
                 listView_TextCommandList.GetEmbeddedControl(1, i).Text = cmd;
-				listView_TextCommandList.Items[i].Checked = jj1.GetBool("Checked", "cmd" + (i), false);
+				listView_TextCommandList.Items[i].Checked = ini.GetBool("Checked", "cmd" + (i), false);
 			}
-			numericUpDown_BatchSendDelay.Value = jj1.GetInt("Config", "Delay", 5);
-			checkBox_LoopSend.Checked = jj1.GetBool("Config", "Loop", false);
+			numericUpDown_BatchSendDelay.Value = ini.GetInt("Config", "Delay", 5);
+			checkBox_LoopSend.Checked = ini.GetBool("Config", "Loop", false);
             this.ResumeLayout();
         }
 		/// <summary>
@@ -659,17 +659,17 @@ namespace EzDisplay
 		/// <param name="filename">to this file.</param>
 		private void saveRecord(String filename)
 		{
-			WinINI jj = new WinINI();
-			jj.Open(filename);
-			jj.WriteKey("Status", "Counts", listView_TextCommandList.Items.Count.ToString());
+			WinINI ini = new WinINI();
+			ini.Open(filename);
+			ini.WriteKey("Status", "Counts", listView_TextCommandList.Items.Count.ToString());
 			for (int i = 0; i < listView_TextCommandList.Items.Count; i++)
 			{
-				jj.WriteKey("Commands", "cmd" + (i), listView_TextCommandList.Items[i].SubItems[1].Text);
-				jj.WriteBool("Checked", "cmd" + (i), listView_TextCommandList.Items[i].Checked);
+				ini.WriteKey("Commands", "cmd" + (i), listView_TextCommandList.Items[i].SubItems[1].Text);
+				ini.WriteBool("Checked", "cmd" + (i), listView_TextCommandList.Items[i].Checked);
 			}
-			jj.WriteInt("Config", "Delay", Convert.ToInt32(numericUpDown_BatchSendDelay.Value));
-			jj.WriteBool("Config", "Loop", checkBox_LoopSend.Checked);
-			jj.Flush();
+			ini.WriteInt("Config", "Delay", Convert.ToInt32(numericUpDown_BatchSendDelay.Value));
+			ini.WriteBool("Config", "Loop", checkBox_LoopSend.Checked);
+			ini.Flush();
 		}
 		private void saveGraphImage(string path)
 		{
@@ -826,7 +826,7 @@ namespace EzDisplay
         }
         private void FormMain_Load(object sender, EventArgs e)
         {
-            meHandler = this.Handle;
+            meHandle = this.Handle;
             invRect = new Rectangle(_FontMatrixGridZeroPointX, _FontMatrixGridZeroPointY, 826, 606);
             _fontName = Program.myRegistry.GetString("CONFIG", "TextImage_FontName", "Arial");
             _fontStyle = FontStyle.Regular;
@@ -851,28 +851,28 @@ namespace EzDisplay
 
             comboLanguage.SelectedIndex = Program.myRegistry.GetInt("CONFIG", "LANGUAGE",0);
 
-            WinINI jj1 = new WinINI();
-			if (!jj1.Open(_SystemEnvDir + "\\urcDat.dbt"))
+            WinINI ini = new WinINI();
+			if (!ini.Open(_SystemEnvDir + "\\urcDat.dbt"))
 			{
 				MessageBox.Show(GetRscString("MessageBox_OpenConfigINI"), GetRscString("MessageBox_resolution_title"),
 					MessageBoxButtons.OK, MessageBoxIcon.Error);
 				this.Close();
 			}
-			appName = jj1.GetKey("APP", "TITLE", "Alritix EzRing Console");
+			appName = ini.GetKey("APP", "TITLE", "Alritix EzRing Console");
 			appName += " [ V";
 			appName += exTools.GetAssemblyVersion();
 			appName += " ]";
 			this.Text = appName;
-			ClockSendingPeriod = jj1.GetInt("APP", "CLOCK_PERIOD", 1000);
+			ClockSendingPeriod = ini.GetInt("APP", "CLOCK_PERIOD", 1000);
 
             List<string> keysList;
-            keysList = jj1.GetAllKeyNames("CODE");
+            keysList = ini.GetAllKeyNames("CODE");
             for (int i = 0; i < keysList.Count; i++)
             {
                 ListViewItem li = new ListViewItem((this.listViewDeviceCommandsTable.Items.Count+1).ToString());
                 li.SubItems.Add(keysList[i]);
-                li.SubItems.Add(jj1.GetKey("CODE", keysList[i], "*"));
-                li.SubItems.Add(jj1.GetKey("DEFINITION", keysList[i], "*"));
+                li.SubItems.Add(ini.GetKey("CODE", keysList[i], "*"));
+                li.SubItems.Add(ini.GetKey("DEFINITION", keysList[i], "*"));
                 this.listViewDeviceCommandsTable.Items.Add(li);
                 li = null;
             }
@@ -899,10 +899,10 @@ namespace EzDisplay
             }
             this.tabControlMain.SelectedIndex = 0;
             comboBox_UartPort.Items.Clear();
-            List<string> sl = Comm_UART_Module.GetActivePortsFullName();
-            if (sl != null)
+            List<string> ports = Comm_UART_Module.GetActivePortsFullName();
+            if (ports != null)
             {
-                foreach (string s in sl)
+                foreach (string s in ports)
                 {
                     comboBox_UartPort.Items.Add(s);
                 }
@@ -910,11 +910,11 @@ namespace EzDisplay
             DoubleBuffered = true;
             tabPage2.xc_CallByOnPaint += doPage2Paint;
             tabPage4.xc_CallByOnPaint += doTabPage4Paint;
-            string ss;
+            string resolutionText;
             foreach (resolutionset resolution in ResolutionMatrix)
             {
-                ss = string.Format("{0} * {1}", resolution.Width, resolution.Height);
-                this.comboBox_Resolution.Items.Add(ss);
+                resolutionText = string.Format("{0} * {1}", resolution.Width, resolution.Height);
+                this.comboBox_Resolution.Items.Add(resolutionText);
             }
             cbBaudRate.SelectedIndex = 1;
             
@@ -1057,7 +1057,7 @@ namespace EzDisplay
 
         private void fDoSync(Object source, ElapsedEventArgs e)
         {
-			PostMessage(meHandler, 0xF001u, 0, 0);
+			PostMessage(meHandle, 0xF001u, 0, 0);
         }
 
         #endregion
@@ -1162,8 +1162,8 @@ namespace EzDisplay
 				bkColor = UsedColor;
 				textColor = Color.Black;
 			}
-			var fnt = exTools.GetTextImageSize(textBox_Text2Image.Text, _fontName, _fontStyle, _fontSize);
-			return exTools.CreateImageFromText(fnt,textBox_Text2Image.Text,textColor,bkColor, _fontName, _fontStyle,_fontSize, false);
+			var textSize = exTools.GetTextImageSize(textBox_Text2Image.Text, _fontName, _fontStyle, _fontSize);
+			return exTools.CreateImageFromText(textSize,textBox_Text2Image.Text,textColor,bkColor, _fontName, _fontStyle,_fontSize, false);
 		}
 
         private void SetPictureCursor( bool bModify)
@@ -1456,15 +1456,15 @@ namespace EzDisplay
 		}
 		private bool CheckForResponse(bool waitforResponse = true,int code = 69,int waitMS= 5000)
 		{
-			int ru;
+			int received;
 			do
 			{
 				Thread.Sleep(0);
-				ru = uart.ReadByte();
-				if (ru < 0) return false;
-				if (ru != 0)
+				received = uart.ReadByte();
+				if (received < 0) return false;
+				if (received != 0)
                 {
-					if (ru == code) return true;
+					if (received == code) return true;
                 }
 			} while (waitforResponse);
 			return false;
@@ -1560,11 +1560,11 @@ namespace EzDisplay
         }
 		private void buttonShowCCode_Click(object sender, EventArgs e)
 		{
-			FormContent ttdlg = new FormContent();
-			ttdlg.dataPtr = myPages[CurrentPageNo].GetByteArray(false, Color.White, Color.Black);
-			ttdlg.dataType = 0;
-			ttdlg.Show();
-			ttdlg.DoDisplay();
+			FormContent contentForm = new FormContent();
+			contentForm.dataPtr = myPages[CurrentPageNo].GetByteArray(false, Color.White, Color.Black);
+			contentForm.dataType = 0;
+			contentForm.Show();
+			contentForm.DoDisplay();
 		}
 		private void button_Connect_Click(object sender, EventArgs e)
 		{
@@ -1574,10 +1574,10 @@ namespace EzDisplay
             if (comboBox_UartPort.SelectedIndex < 0) return;
             if (cbBaudRate.SelectedIndex < 0) return;
 			uart = new Comm_UART_Module();
-			string TXD = comboBox_UartPort.Text.Substring( comboBox_UartPort.Text.LastIndexOf("(") + 1 );
-			TXD = TXD.Substring(0, TXD.LastIndexOf(")"));
+			string portName = comboBox_UartPort.Text.Substring( comboBox_UartPort.Text.LastIndexOf("(") + 1 );
+			portName = portName.Substring(0, portName.LastIndexOf(")"));
 			int baud = Convert.ToInt32(cbBaudRate.SelectedItem.ToString());
-			if (uart.Create(TXD, baud, 8, Parity.None, StopBits.One) && uart.Open())
+			if (uart.Create(portName, baud, 8, Parity.None, StopBits.One) && uart.Open())
 			{
 				bShouldSendF601 = true;
                 bShouldLoadLast = true;
@@ -1593,7 +1593,7 @@ namespace EzDisplay
 			}
 			if (!bConnected)
 			{
-				msg = string.Format(GetRscString("MessageBox_resolutionComprtError"), TXD, uart.lastException.Message);
+				msg = string.Format(GetRscString("MessageBox_resolutionComprtError"), portName, uart.lastException.Message);
 				MessageBox.Show(msg, GetRscString("MessageBox_resolutionComprtError_title"),
 										MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
@@ -1891,7 +1891,7 @@ namespace EzDisplay
 
 		private void btLinkRefresh_Click(object sender, EventArgs e)
 		{
-            if (CurrentSelectIndex != string.Empty)
+            if (CurrentSelectKey != string.Empty)
             {
                 clsLEDModule LEDModule = LEDGroups[GroupLinkListBox.SelectedItem.ToString()];
                 for (int i = 0; i < LEDModule.LEDs.Length; i++)
@@ -1921,7 +1921,7 @@ namespace EzDisplay
                 }
 
 				GroupLinkListBox.Items.Clear();
-				CurrentSelectIndex = string.Empty;
+				CurrentSelectKey = string.Empty;
 				LEDGroups.Clear();
 				int totalLEDSModuleCount = iniHandler.GetInt("CONFIG", "DEVICES", 0);
                 
@@ -1950,7 +1950,7 @@ namespace EzDisplay
             if (MessageBox.Show("Do you really want to reset the content ?", "Reset Content", MessageBoxButtons.YesNo,MessageBoxIcon.Information) == DialogResult.Yes)
             {
                 GroupLinkListBox.Items.Clear();
-                CurrentSelectIndex = string.Empty;
+                CurrentSelectKey = string.Empty;
                 LEDGroups.Clear();
             }
 		}
@@ -1958,12 +1958,12 @@ namespace EzDisplay
 		private void GroupLinkListBox_SelectedIndexChanged(object sender, EventArgs e)
 		{
             if (GroupLinkListBox.SelectedIndex >= 0) comboBox1.SelectedIndex = -1;
-			LastSelectIndex = CurrentSelectIndex;
+			LastSelectKey = CurrentSelectKey;
 			//key = text, value = LEDModule
-			if (LastSelectIndex != string.Empty && LEDGroups.ContainsKey(LastSelectIndex))
+			if (LastSelectKey != string.Empty && LEDGroups.ContainsKey(LastSelectKey))
 			{
                 //Get last info from LED
-                clsLEDModule LEDModule = LEDGroups[LastSelectIndex];
+                clsLEDModule LEDModule = LEDGroups[LastSelectKey];
 				for (int i = 0; i < LEDModule.LEDs.Length; i++)
 				{
 					LEDModule.LEDs[i] = btLEDs[i].BackColor;
@@ -1972,14 +1972,14 @@ namespace EzDisplay
             //reading SelectIndex info
             if (GroupLinkListBox.SelectedIndex == -1)
             {
-                CurrentSelectIndex = string.Empty;
+                CurrentSelectKey = string.Empty;
             }
             else
             {
-                CurrentSelectIndex = GroupLinkListBox.SelectedItem.ToString();
+                CurrentSelectKey = GroupLinkListBox.SelectedItem.ToString();
             }
             
-			if (CurrentSelectIndex != string.Empty)
+			if (CurrentSelectKey != string.Empty)
 			{
 				clsLEDModule LEDModule = LEDGroups[GroupLinkListBox.SelectedItem.ToString()];
 				fRedrawLED(LEDModule.mode, LEDModule.LEDs.Length);
@@ -2075,9 +2075,9 @@ namespace EzDisplay
             bGraphModeCatched = false;
             comboBox_UartPort.Items.Clear();
             comboBox_UartPort.SelectedIndex = -1;
-            List<string> sl = Comm_UART_Module.GetActivePortsFullName();
-			if (sl != null)
-			foreach (String s in sl)
+            List<string> ports = Comm_UART_Module.GetActivePortsFullName();
+			if (ports != null)
+			foreach (String s in ports)
             {
                 comboBox_UartPort.Items.Add(s);
             }
