@@ -50,8 +50,8 @@ namespace EzDisplay
 
             Program.myRegistry = new EzRegistry("Tons", "EzDisplay");
 
-            myPages = new GraphPageContent[7];
-            for (byte i = 0; i < 7; i++)
+            myPages = new GraphPageContent[_TotalPages];
+            for (byte i = 0; i < _TotalPages; i++)
 			{
 				myPages[i] = new GraphPageContent(i,false,0,ResolutionMatrix[0]);
 			}
@@ -934,7 +934,7 @@ namespace EzDisplay
             groupBox2.Controls.Add(BrightnessbarText);
             
             btCurrentPage = btPageSet_1;
-            btPagePtr = new Button[7];
+            btPagePtr = new Button[_TotalPages];
             btPagePtr[0] = btPageSet_1;
             btPagePtr[1] = btPageSet_2;
             btPagePtr[2] = btPageSet_3;
@@ -953,7 +953,7 @@ namespace EzDisplay
             rbPagePtr[6] = RBPageSet_7;
             rbPagePtr[7] = RBPageSet_8;
             this.DoubleBuffered = true;
-            for (int b1 = 0; b1 < 7; b1++)
+            for (int b1 = 0; b1 < _TotalPages; b1++)
             {
                 btPagePtr[b1].Click += new EventHandler(btPageSet_Click);
                 rbPagePtr[b1].Click += new EventHandler(rbPageSet_Click);
@@ -1265,7 +1265,7 @@ namespace EzDisplay
 			if (comboBox_Resolution.SelectedIndex < 0) return;
 			bShouldGrid = true;
 			mode = Convert.ToByte(comboBox_Resolution.SelectedIndex);
-			for (byte i = 0; i < 7;i++)
+			for (byte i = 0; i < _TotalPages;i++)
             {
 				myPages[i].SetResolution(mode, ResolutionMatrix[mode],true);
             }
@@ -1353,7 +1353,7 @@ namespace EzDisplay
         private void cb_ColorSet_CheckedChanged(object sender, EventArgs e)
         {
 			pb_Color.BackColor = UsedColor;
-			for (byte i = 0; i < 7; i++)
+			for (byte i = 0; i < _TotalPages; i++)
 			{
 				myPages[i].bIsColorData = true;
 			}
